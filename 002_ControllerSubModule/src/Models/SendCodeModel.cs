@@ -1,0 +1,7 @@
+namespace ControllerSubModule.Models
+{
+	public class SendCodeModel
+	{
+		public string Code { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+using QuadeMex.Interfaces;
+
+namespace QuadeMex.Models
+{
+    public class DeviceInfoTitleTemplate : IBaseDeviceInfo
+    {
+        public string Title { get; set; }
+    }
+}

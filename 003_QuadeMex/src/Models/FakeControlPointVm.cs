@@ -1,0 +1,7 @@
+namespace QuadeMex.Models
+{
+    public class FakeControlPointVm : ControlPointVm
+    {
+        public FakeControlPointVm() { }
+    }
+}

@@ -1,0 +1,9 @@
+namespace QuadeMex.Models
+{
+    public enum ProtectionType
+    {
+        None,
+        PIN,
+        Fingerprint
+    }
+}

@@ -1,0 +1,9 @@
+using Prism.Events;
+
+
+namespace QuadeMex.PrismEvents
+{
+    public class AirReadersUpdateEvent : PubSubEvent
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Prism.Events;
+using Xamarin.CommunityToolkit.UI.Views.Options;
+
+namespace QuadeMex.PrismEvents
+{
+    public class DisplayToastExtendedEvent : PubSubEvent<ToastOptions>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Prism.Events;
+
+namespace QuadeMex.PrismEvents
+{
+    public class KeysUpdatedEvent : PubSubEvent
+    {
+    }
+}

@@ -1,0 +1,6 @@
+using Prism.Events;
+
+namespace QuadeMex.PrismEvents
+{
+    public class PinCodeError : PubSubEvent { }
+}

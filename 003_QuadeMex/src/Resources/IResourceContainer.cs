@@ -1,0 +1,7 @@
+namespace QuadeMex.Resources
+{
+    public interface IResourceContainer
+    {
+        string GetString(string key);
+    }
+}

@@ -1,0 +1,10 @@
+namespace QuadeMex.Views.Popups
+{
+    public partial class AboutPopup
+    {
+        public AboutPopup(Microsoft.Extensions.Logging.ILogger logger) : base(logger)
+        {
+            InitializeComponent();
+        }
+    }
+}
