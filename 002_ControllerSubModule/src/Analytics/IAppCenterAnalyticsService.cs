@@ -1,0 +1,6 @@
+namespace ControllerSubModule.Analytics
+{
+    public interface IAppCenterAnalyticsService : IAnalyticsService
+    {
+    }
+}

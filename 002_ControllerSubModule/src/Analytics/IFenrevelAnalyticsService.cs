@@ -1,0 +1,6 @@
+namespace ControllerSubModule.Analytics
+{
+    public interface IFenrevelAnalyticsService : IAnalyticsService
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using System.Text.Json.Serialization;
+using ControllerSubModule.JsonConverters;
+
+namespace ControllerSubModule.Models
+{
+	public class KeyModel
+	{
+		[JsonPropertyName("value")]
+		public uint Value { get; set; }
+
+		[JsonPropertyName("status")]
+		[JsonConverter(typeof(NumberToBoolConverter))]
+		public bool Status { get; set; }
+	}
+}

@@ -1,0 +1,6 @@
+namespace ControllerSubModule.Models.Macs
+{
+	public class OtaInfo
+	{
+	}
+}
