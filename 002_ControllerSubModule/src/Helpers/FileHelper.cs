@@ -142,7 +142,7 @@ namespace ControllerSubModule.Helpers
                     // On UWP, each file is first copied beside itself with a "uwp-" prefix, and
                     // the copy is added under that name (log.txt becomes the entry uwp-log.txt).
                     // The copy is then deleted once its entry is written.
-                    if (Device.RuntimePlatform == Device.UWP)
+                    if (Xamarin.Forms.Device.RuntimePlatform == Xamarin.Forms.Device.UWP)
                     {
                         string newName = "uwp-" + Path.GetFileName(file);
                         string dest = file.Replace(Path.GetFileName(file), newName);
@@ -173,7 +173,7 @@ namespace ControllerSubModule.Helpers
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("Device");
-            sb.AppendLine("Platform: " + Device.RuntimePlatform);
+            sb.AppendLine("Platform: " + Xamarin.Forms.Device.RuntimePlatform);
             sb.AppendLine("OS: " + DeviceInfo.VersionString);
             sb.AppendLine("Device name: " + DeviceInfo.Name);
             sb.AppendLine("Manufacturer: " + DeviceInfo.Manufacturer);

@@ -38,12 +38,12 @@ namespace ControllerSubModule.WebApi
 
         public Task<IResponse<WebApiData<SendCodeModel>>> SendCode(string email)
         {
-            return MakeGenericRequest(ct => MakeRequest(InnerCt => ApiService.GetApi(Priority.UserInitiated).SendCode(email, InnerCt), ct));
+            return MakeGenericRequest(ct => MakeRequest(InnerCt => ApiService.GetApi(Priority.UserInitiated).SendCode((EmailRequest)email, InnerCt), ct));
         }
 
         public Task<IResponse<WebApiData<KeyModel>>> GetKey() => MakeGenericRequest(ct => MakeRequest(InnerCt => ApiService.GetApi(Priority.UserInitiated).GetKey(InnerCt), ct));
 
-        public Task<IResponse<WebApiData>> ResetPassword(string email) => MakeGenericRequest(ct => MakeRequest(InnerCt => ApiService.GetApi(Priority.UserInitiated).ResetPassword(email, InnerCt), ct));
+        public Task<IResponse<WebApiData>> ResetPassword(string email) => MakeGenericRequest(ct => MakeRequest(InnerCt => ApiService.GetApi(Priority.UserInitiated).ResetPassword((EmailRequest)email, InnerCt), ct));
 
         public Task<IResponse<WebApiData>> ChangePassword(ChangePasswordRequest model) => MakeGenericRequest(ct => MakeRequest(InnerCt => ApiService.GetApi(Priority.UserInitiated).ChangePassword(model, InnerCt), ct));
 
