@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace QuadeMex.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class DeviceInfoPage : BasePage
     {
         private DataTemplate CreateLastUsedTemplate()

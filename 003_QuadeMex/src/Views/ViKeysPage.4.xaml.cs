@@ -8,7 +8,6 @@ using Xamarin.Forms;
 
 namespace QuadeMex.Views
 {
-    [Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
     public partial class ViKeysPage : BasePage
     {
         private object FindResource(string key)

@@ -5,9 +5,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace QuadeMex.Views {
-    [XamlFilePath("Views/ViKeysPage.xaml")]
     public partial class ViKeysPage : BasePage
     {
-        ViKeysViewModel ViewModel => BindingContext as ViKeysViewModel;
+        ViKeysPageViewModel ViewModel => BindingContext as ViKeysPageViewModel;
     }
 }

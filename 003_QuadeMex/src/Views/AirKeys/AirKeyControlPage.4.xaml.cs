@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace QuadeMex.Views.AirKeys
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AirKeyControlPage : BasePage
     {
         #region Methods
