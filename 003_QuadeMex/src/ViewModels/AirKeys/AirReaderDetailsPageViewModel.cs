@@ -8,7 +8,6 @@ using Prism.Navigation;
 using Prism.Services;
 using QuadeMex.Entities;
 using QuadeMex.Enums.AirKeys;
-using QuadeMex.Enums.AirKeys.BleCommands;
 using QuadeMex.Exceptions;
 using QuadeMex.Interfaces;
 using QuadeMex.Interfaces.AirKeys;
