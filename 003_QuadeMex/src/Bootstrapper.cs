@@ -1,7 +1,6 @@
 using AutoMapper;
 using Acr.UserDialogs;
 using CommonServiceLocator;
-using ControllerSubModule.Entities.Master;
 using ControllerSubModule.Extensions;
 using ControllerSubModule.Logger;
 using ControllerSubModule.Models;
@@ -24,6 +23,7 @@ using QuadeMex.Views;
 using QuadeMex.Views.Popups;
 using Xamarin.Essentials;
 using XamBasePacket.Interfaces;
+using XamBasePacket.Interfaces.Storage;
 using XamBasePacket.Services.Api;
 using XamBasePacket.Services.Storage;
 using IHttpClientProvider = XamBasePacket.Interfaces.Api.IHttpClientProvider;

@@ -77,7 +77,7 @@ namespace Java.Interop
 
         public static void Register(string javaType, string member, JavaMember handler) { lock (gate) handlers[javaType + "|" + member] = handler; }
         public static void Register(string javaType, string member, Func<object, object[], object> handler) => Register(javaType, member, new JavaMember(handler));
-        public static void Register(string javaType, string member, Action<object, object[]> handler) => Register(javaType, member, (s, a) => { handler(s, a); return null; });
+        public static void Register(string javaType, string member, Action<object, object[]> handler) => Register(javaType, member, new JavaMember((s, a) => { handler(s, a); return null; }));
         public static bool Unregister(string javaType, string member) { lock (gate) return handlers.Remove(javaType + "|" + member); }
         public static bool IsRegistered(string javaType, string member) { lock (gate) return handlers.ContainsKey(javaType + "|" + member); }
         public static void Reset() { lock (gate) { handlers.Clear(); staticFields.Clear(); } }

@@ -38,6 +38,16 @@ namespace XamBasePacket.Bases
         T Content { get; }
     }
 
+    public class Response : IResponse
+    {
+        public Response(bool isSuccess) { IsSuccess = isSuccess; }
+
+        public bool IsSuccess { get; }
+        public HttpStatusCode? StatusCode { get; set; }
+        public string ErrorMessage { get; set; }
+        public Exception Error { get; set; }
+    }
+
     public class Response<T> : IResponse<T>
     {
         public Response(T content, HttpStatusCode? statusCode = HttpStatusCode.OK)

@@ -19,5 +19,12 @@ namespace QuadeMex.Services
             player.Load(CommonHelpers.GetStreamFromAudioFile("wrong_beep.wav", "QuadeMex"));
             player.Play();
         }
+
+        public void PlayCustom(string fileName)
+        {
+            var player = CrossSimpleAudioPlayer.Current;
+            player.Load(CommonHelpers.GetStreamFromAudioFile(fileName, "QuadeMex"));
+            player.Play();
+        }
     }
 }

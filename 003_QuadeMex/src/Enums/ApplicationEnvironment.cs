@@ -1,0 +1,9 @@
+namespace QuadeMex.Enums
+{
+    public enum ApplicationEnvironment
+    {
+        Development,
+        Staging,
+        Production
+    }
+}

@@ -1,0 +1,6 @@
+namespace QuadeMex.Interfaces
+{
+    public interface IBaseDeviceInfo
+    {
+    }
+}

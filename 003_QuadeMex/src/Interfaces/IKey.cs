@@ -1,0 +1,8 @@
+namespace QuadeMex.Interfaces
+{
+    public interface IKey
+    {
+        string KeyName { get; set; }
+        string SubTitle { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace QuadeMex.Interfaces
+{
+    public interface IPlatformParameters
+    {
+        string FilePath { get; set; }
+        event EventHandler<EventArgs> FileReceived;
+        void RaiseFileReceived();
+    }
+}
