@@ -1,9 +1,7 @@
 using AutoMapper;
-using ControllerSubModule.Entities;
 using ControllerSubModule.Models;
 using Org.BouncyCastle.Bcpg.OpenPgp;
 using QuadeMex.Entities;
-using QuadeMex.Entities.Base;
 using QuadeMex.Models;
 using QuadeMex.Models.AirKeys;
 using QuadeMex.Resources;
@@ -51,6 +49,7 @@ namespace QuadeMex
                 .ForMember(x => x.Location, expression => expression.MapFrom(point => point.Location))
                 .ForMember(x => x.MasterSerialNumber, expression => expression.MapFrom(point => point.MasterSerialNumber))
                 .ForMember(x => x.Name, expression => expression.MapFrom(point => point.Name))
+                .ForMember(x => x.AlarmLocation, expression => expression.MapFrom(point => point.AlarmLocation))
                 .ForAllOtherMembers(a => a.Ignore());
         }
     }

@@ -268,6 +268,11 @@ namespace Xamarin.Essentials
         public static void Vibrate(TimeSpan duration) => LastDuration = duration;
     }
 
+    public class FeatureNotSupportedException : NotSupportedException
+    {
+        public FeatureNotSupportedException(string message = null) : base(message) { }
+    }
+
     public enum NetworkAccess { Unknown, None, Local, ConstrainedInternet, Internet }
 
     public static class Connectivity

@@ -122,7 +122,7 @@ namespace XamBasePacket.Effects
     // Attached gradient/border settings; On adds or removes the platform effect on the view.
     public static class GradientBackground
     {
-        public enum Orientation { LeftRight, RightLeft, TopToBottom, BottomToTop, TopLeftBottomRight, BottomRightTopLeft, TopRightBottomLeft, BottomLeftTopRight }
+        public enum Orientation { LeftRight, RightLeft, TopToBottom, BottomToTop, TopLeftBottomRight, BottomRightTopLeft, TopRightBottomLeft, BottomLeftTopRight, Vertical, Horizontal }
         public enum BorderType { None, Solid, Dashed }
 
         public static readonly BindableProperty OnProperty = BindableProperty.CreateAttached("On", typeof(bool), typeof(GradientBackground), false, propertyChanged: OnChanged);
@@ -205,7 +205,7 @@ namespace XamBasePacket.Helpers
         }
 
         // Reports a failed response through the view model and passes the response on.
-        public static async Task<IResponse<T>> WrapTaskWithApiResponse<T>(Task<IResponse<T>> task, ViewModelBase viewModel)
+        public static async Task<IResponse<T>> WrapTaskWithApiResponse<T>(this Task<IResponse<T>> task, ViewModelBase viewModel)
         {
             var response = await task;
             if (response != null && !response.IsSuccess) viewModel?.DisplayError(response.Error, response.ErrorMessage, false);

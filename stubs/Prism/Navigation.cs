@@ -13,13 +13,13 @@ namespace Prism.Navigation
         Task<INavigationResult> GoBackToRootAsync(INavigationParameters parameters);
         Task<INavigationResult> NavigateAsync(Uri uri, INavigationParameters parameters);
         Task<INavigationResult> NavigateAsync(string name, INavigationParameters parameters);
+        Task<INavigationResult> NavigateAsync(string name) => NavigateAsync(name, (INavigationParameters)null);
+        Task<INavigationResult> GoBackAsync() => GoBackAsync((INavigationParameters)null);
     }
 
     public static class INavigationServiceExtensions
     {
-        public static Task<INavigationResult> GoBackAsync(this INavigationService s) => s.GoBackAsync((INavigationParameters)null);
         public static Task<INavigationResult> GoBackToRootAsync(this INavigationService s) => s.GoBackToRootAsync(null);
-        public static Task<INavigationResult> NavigateAsync(this INavigationService s, string name) => s.NavigateAsync(name, (INavigationParameters)null);
         public static Task<INavigationResult> NavigateAsync(this INavigationService s, Uri uri) => s.NavigateAsync(uri, null);
         public static Task<INavigationResult> NavigateAsync(this INavigationService s, string name, params (string Key, object Value)[] parameters)
         {

@@ -42,15 +42,24 @@ namespace ControllerSubModule.Device
         ToggleProtection = 38,
         OTAUpdate = 39,
         GetEncryptionIndex = 40,
+        RequestEncodeKeyIndex = GetEncryptionIndex,
         PassRequest = 41,
         Set485 = 42,
         Get485 = 43,
         DeleteAllUsers = 44,
         DeleteAllSchedules = 45,
         ClearPassword = 46,
+        Openprotocol485 = 47,
+        Scanprotocol485 = 48,
+        SensorDisable = 49,
+        UpdateKeyUsers = 50,
+        UpdateSchedules = 51,
+        CloudToControllerConnectedVerify = 52,
         ResetToFactory = 53,
         Restart = 54,
         SetAPB = 55,
-        ToggleWifi = 56
+        ToggleWifi = 56,
+        StoredMasterKeyAdd = 57,
+        NewMasterKeyAdd = 58
     }
 }

@@ -19,6 +19,13 @@ namespace ControllerSubModule.Device
             Password = password;
         }
 
+        public ControllerPacket(string hostName, int port, uint serialNumber, bool isProtocol485) : this(hostName, port)
+        {
+            Recipient = serialNumber;
+            Protocol485 = isProtocol485;
+            Protocol485Recipient = serialNumber;
+        }
+
         public ControllerPacket(string hostName, int port)
         {
             HostName = hostName;
@@ -71,6 +78,12 @@ namespace ControllerSubModule.Device
         public ControllerPacket(T data, string hostName, int port, string password, uint recipientId = 0, 
             bool protocol485 = false, uint protocol485Recipient = 0) : base(hostName, port, password, recipientId, 
             protocol485, protocol485Recipient)
+        {
+            Data = data;
+        }
+
+        public ControllerPacket(T data, string hostName, int port, uint serialNumber, bool isProtocol485)
+            : base(hostName, port, serialNumber, isProtocol485)
         {
             Data = data;
         }

@@ -50,6 +50,9 @@ namespace ControllerSubModule.Models
 		[JsonConverter(typeof(NumberToBoolConverter))]
 		public bool IsProtocol485 { get; set; }
 
+		[JsonPropertyName("alarm_location")]
+		public int AlarmLocation { get; set; }
+
 		[JsonPropertyName("schedules")]
 		public IList<ScheduleDto> Schedules { get; set; }
 	}

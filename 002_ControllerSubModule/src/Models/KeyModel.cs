@@ -3,7 +3,7 @@ using ControllerSubModule.JsonConverters;
 
 namespace ControllerSubModule.Models
 {
-	public class KeyModel
+	public class KeyModel : IErrorCodeData
 	{
 		[JsonPropertyName("value")]
 		public uint Value { get; set; }
@@ -11,5 +11,8 @@ namespace ControllerSubModule.Models
 		[JsonPropertyName("status")]
 		[JsonConverter(typeof(NumberToBoolConverter))]
 		public bool Status { get; set; }
+
+		[JsonPropertyName("error")]
+		public ErrorCodes Error { get; set; }
 	}
 }

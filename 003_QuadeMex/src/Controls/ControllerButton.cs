@@ -4,6 +4,7 @@ using QuadeMex.Converters;
 using QuadeMex.Enums;
 using QuadeMex.Extensions;
 using QuadeMex.Helpers;
+using SkiaSharp.Views.Forms;
 using Xamarin.Forms;
 
 namespace QuadeMex.Controls

@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using QuadeMex.Interfaces;
 using Xamarin.Forms;
+using ISwipeItem = QuadeMex.Interfaces.ISwipeItem;
 
 namespace QuadeMex.Controls
 {

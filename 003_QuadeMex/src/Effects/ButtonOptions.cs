@@ -73,7 +73,8 @@ namespace QuadeMex.Effects
         public static readonly BindableProperty LongPressCommandProperty = BindableProperty.CreateAttached(
                 "LongPressCommand",
                 typeof(ICommand),
-                typeof(ButtonOptions));
+                typeof(ButtonOptions),
+                null);
 
         /// <summary>
         /// Для доп.настроек долгого нажатия, для передачи параметров.
@@ -81,7 +82,8 @@ namespace QuadeMex.Effects
         public static readonly BindableProperty LongPressCommandParamsProperty = BindableProperty.CreateAttached(
                 "LongPressCommandParams",
                 typeof(object),
-                typeof(ButtonOptions));
+                typeof(ButtonOptions),
+                null);
 
         /// <summary>
         /// Для доп.настроек изменения выделенного изображения.
@@ -98,7 +100,8 @@ namespace QuadeMex.Effects
         public static readonly BindableProperty VibrateOnClickProperty = BindableProperty.CreateAttached(
                 "VibrateOnClick",
                 typeof(bool),
-                typeof(ButtonOptions));
+                typeof(ButtonOptions),
+                false);
 
         /// <summary>
         /// Инициализация эффекта.

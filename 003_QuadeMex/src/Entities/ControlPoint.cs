@@ -44,6 +44,11 @@ namespace QuadeMex.Entities
         public string Location { get; set; }
 
         /// <summary>
+        /// Где звучит сигнал прохода (1 - на телефоне)
+        /// </summary>
+        public int AlarmLocation { get; set; }
+
+        /// <summary>
         /// Id соответствующего ключа в базе данных
         /// </summary>
         public int KeyMetadataId { get; set; }

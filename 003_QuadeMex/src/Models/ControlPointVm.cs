@@ -66,6 +66,7 @@ namespace QuadeMex.Models
         public uint SerialNumber { get; set; }
 
         public bool IsProtocol485 { get; set; }
+        public int AlarmLocation { get; set; }
         public int? MasterSerialNumber { get; set; }
         public int KeyMetadataId { get; set; }
 

@@ -29,12 +29,12 @@ namespace QuadeMex.ViewModels
             UserDialogs = userDialogs;
         }
 
-        protected virtual Task WrapTaskWithLoggingDefault(Func<Task> taskFunc, string title)
+        protected virtual Task WrapTaskWithLoggingDefault(Func<Task> taskFunc, [System.Runtime.CompilerServices.CallerMemberName] string title = null)
         {
             return taskFunc.WrapTaskWithLoggingDefault(title, this);
         }
 
-        protected virtual Task<T> WrapTaskWithLoggingDefault<T>(Func<Task<T>> taskFunc, string title)
+        protected virtual Task<T> WrapTaskWithLoggingDefault<T>(Func<Task<T>> taskFunc, [System.Runtime.CompilerServices.CallerMemberName] string title = null)
         {
             return taskFunc.WrapTaskWithLoggingDefault(title, this);
         }

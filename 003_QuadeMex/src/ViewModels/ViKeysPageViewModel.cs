@@ -25,7 +25,6 @@ using QuadeMex.Enums;
 using QuadeMex.Exceptions;
 using QuadeMex.Extensions;
 using QuadeMex.Helpers;
-using QuadeMex.Helpers.Enums;
 using QuadeMex.Interfaces;
 using QuadeMex.Models;
 using QuadeMex.Models.Controller;

@@ -1,8 +1,6 @@
 using Microsoft.Extensions.Logging;
 using Prism.Events;
 using QuadeMex.Constants;
-using QuadeMex.Events;
-using QuadeMex.Services.Api;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using QuadeMex.ViewModels;

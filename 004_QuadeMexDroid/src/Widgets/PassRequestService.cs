@@ -148,7 +148,7 @@ namespace QuadeMex.Droid.Widgets
                         {
                             Prefix = $"{key.KeyMetadataId}_enKey",
                             Key = key.KeyInfo.Key
-                        }, hostName, port, serialNumber: (uint)key.SerialNumber, isTCP: key.IsProtocol485)
+                        }, hostName, port, serialNumber: (uint)key.SerialNumber, isProtocol485: key.IsProtocol485)
                         { Sender = sender };
 
                         var mapper = new MapperConfiguration(cfg =>

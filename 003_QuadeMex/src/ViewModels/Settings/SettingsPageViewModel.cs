@@ -496,9 +496,9 @@ namespace QuadeMex.ViewModels.Settings
 
 			NavigationService.NavigateAsync($"AboutPopup", new NavigationParameters
 			{
-				{ nameof(AboutPopup.FormattedTitle), textFormatted },
-				{ nameof(AboutPopup.FormattedBody), textFormattedBody },
-				{ nameof(AboutPopup.FormattedFooter), textFormattedFooter }
+				{ nameof(Popups.AboutPopupViewModel.FormattedTitle), textFormatted },
+				{ nameof(Popups.AboutPopupViewModel.FormattedBody), textFormattedBody },
+				{ nameof(Popups.AboutPopupViewModel.FormattedFooter), textFormattedFooter }
 			});
 		}
 
@@ -533,8 +533,8 @@ namespace QuadeMex.ViewModels.Settings
 
 		public override async void OnNavigatedTo(INavigationParameters parameters)
 		{
-			if (parameters.TryGetValue(NavigationConstants.InfoActionKey, out bool displayKey) &&
-			    parameters.TryGetValue(NavigationConstants.PopupValue, out IKey value))
+			if (parameters.TryGetValue(Helpers.PopupKeys.InfoActionKey, out bool displayKey) &&
+			    parameters.TryGetValue(Helpers.PopupKeys.PopupValue, out IKey value))
 			{
 				if (displayKey && value != null)
 				{

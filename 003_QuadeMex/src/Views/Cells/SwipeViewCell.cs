@@ -5,6 +5,7 @@ using System.Windows.Input;
 using System.Linq;
 using QuadeMex.Interfaces;
 using Xamarin.Forms;
+using ISwipeItem = QuadeMex.Interfaces.ISwipeItem;
 
 namespace QuadeMex.Views.Cells
 {

@@ -1,0 +1,7 @@
+namespace QuadeMex.Interfaces
+{
+    public interface ISwipeItem
+    {
+        bool IsSwiped { get; set; }
+    }
+}
