@@ -43,14 +43,13 @@ namespace QuadeMex
 
             CreateMap<AirKeyUsedHistoryRecord, AirKeyHistory>();
             // name is mis-leading. In new master project ControlPointDto is a View of a ControlPoint
-            CreateMap<ControlPointDto, ControlPoint>()
+            CreateMap<ControlPointDto, ControlPoint>(MemberList.None)
                 .ForMember(x => x.SerialNumber, expression => expression.MapFrom(point => point.Serial))
                 .ForMember(x => x.IsProtocol485, expression => expression.MapFrom(point => point.IsProtocol485))
                 .ForMember(x => x.Location, expression => expression.MapFrom(point => point.Location))
                 .ForMember(x => x.MasterSerialNumber, expression => expression.MapFrom(point => point.MasterSerialNumber))
                 .ForMember(x => x.Name, expression => expression.MapFrom(point => point.Name))
-                .ForMember(x => x.AlarmLocation, expression => expression.MapFrom(point => point.AlarmLocation))
-                .ForAllOtherMembers(a => a.Ignore());
+                .ForMember(x => x.AlarmLocation, expression => expression.MapFrom(point => point.AlarmLocation));
         }
     }
 }
