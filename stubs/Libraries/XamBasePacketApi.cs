@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Threading;
@@ -148,6 +149,13 @@ namespace XamBasePacket.Services.Api
         public static Uri DefaultBaseAddress { get; set; } =
             new Uri(Environment.GetEnvironmentVariable("QUADEMEX_API_BASE") ?? "http://localhost/");
 
+        // Stands in for name resolution: a host the app names (e.g. its air-key service) is sent to this machine.
+        // Set by the host program, or QUADEMEX_HOSTS="airkeys.example=http://127.0.0.1:5080;...".
+        public static ConcurrentDictionary<string, Uri> HostRedirects { get; } = new ConcurrentDictionary<string, Uri>(
+            (Environment.GetEnvironmentVariable("QUADEMEX_HOSTS") ?? "").Split(';', StringSplitOptions.RemoveEmptyEntries)
+                .Select(e => e.Split('=', 2)).Where(p => p.Length == 2)
+                .Select(p => new KeyValuePair<string, Uri>(p[0].Trim(), new Uri(p[1].Trim()))), StringComparer.OrdinalIgnoreCase);
+
         readonly ConcurrentDictionary<string, HttpClient> _clients = new ConcurrentDictionary<string, HttpClient>();
         readonly Func<HttpMessageHandler> _innerHandler;
 
@@ -159,6 +167,7 @@ namespace XamBasePacket.Services.Api
         {
             options ??= new HttpClientOptions();
             var baseAddress = options.BaseAddress ?? DefaultBaseAddress;
+            if (HostRedirects.TryGetValue(baseAddress.Host, out var redirect)) baseAddress = redirect;
             return _clients.GetOrAdd($"{options.Priority}|{baseAddress}|{options.Timeout}", _ =>
             {
                 var client = new HttpClient(new RateLimitedHttpMessageHandler(_innerHandler(), options.Priority)) { BaseAddress = baseAddress };
