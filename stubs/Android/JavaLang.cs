@@ -83,7 +83,7 @@ namespace Java.Lang
 
     public class Throwable : Exception, IJavaObject, IJavaPeerable
     {
-        readonly Object peer;
+        Object peer;
         public Throwable() : this((string)null) { }
         public Throwable(string message) : base(message) { peer = new Object(); JavaSide.SetFieldValue(peer, "message", message); }
         public Throwable(string message, Exception inner) : base(message, inner) { peer = new Object(); }
@@ -91,6 +91,9 @@ namespace Java.Lang
         public IntPtr Handle => peer.Handle;
         public JniObjectReference PeerReference => peer.PeerReference;
         public virtual JniPeerMembers JniPeerMembers => peer.JniPeerMembers;
+        protected virtual IntPtr ThresholdClass => JniPeerMembers.JniPeerType.PeerReference.Handle;
+        protected virtual Type ThresholdType => typeof(Throwable);
+        protected void SetHandle(IntPtr value, JniHandleOwnership transfer) { peer.Dispose(); peer = new Object(value, transfer); }
         public void Dispose() => peer.Dispose();
     }
 
