@@ -6,7 +6,7 @@ using Java.Interop;
 namespace QuabeLia.BoundBeacon
 {
     [global::Android.Runtime.Register ("org/altbeacon/beacon/BeaconConsumer", DoNotGenerateAcw=true)]
-	partial interface IBeaconConsumer : IInternalBeaconConsumer {
+	public partial interface IBeaconConsumer : IInternalBeaconConsumer {
 
         // Metadata.xml XPath method reference: path="/api/package[@name='org.altbeacon.beacon']/interface[@name='BeaconConsumer']/method[@name='bindService' and count(parameter)=3 and parameter[1][@type='android.content.Intent'] and parameter[2][@type='android.content.ServiceConnection'] and parameter[3][@type='int']]"
         [Register ("bindService", "(Landroid/content/Intent;Landroid/content/ServiceConnection;I)Z", "GetBindService_Landroid_content_Intent_Landroid_content_ServiceConnection_IHandler")]

@@ -81,12 +81,12 @@ namespace Java.Lang
         public override string ToString() => GetType().FullName + "@" + handle.ToString("x");
     }
 
-    public class Throwable : Exception, IJavaObject, IJavaPeerable
+    public class Throwable : System.Exception, IJavaObject, IJavaPeerable
     {
         Object peer;
         public Throwable() : this((string)null) { }
         public Throwable(string message) : base(message) { peer = new Object(); JavaSide.SetFieldValue(peer, "message", message); }
-        public Throwable(string message, Exception inner) : base(message, inner) { peer = new Object(); }
+        public Throwable(string message, System.Exception inner) : base(message, inner) { peer = new Object(); }
         public Throwable(IntPtr handle, JniHandleOwnership transfer) : base("Java exception") { peer = new Object(handle, transfer); }
         public IntPtr Handle => peer.Handle;
         public JniObjectReference PeerReference => peer.PeerReference;
@@ -97,7 +97,15 @@ namespace Java.Lang
         public void Dispose() => peer.Dispose();
     }
 
-    public class RuntimeException : Throwable
+    [Register("java/lang/Exception", DoNotGenerateAcw = true)]
+    public class Exception : Throwable
+    {
+        public Exception() { }
+        public Exception(string message) : base(message) { }
+        protected Exception(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
+    public class RuntimeException : Exception
     {
         public RuntimeException() { }
         public RuntimeException(string message) : base(message) { }
@@ -195,5 +203,15 @@ namespace Java.Util.Concurrent
     internal sealed class ExecutorServiceInvoker : Java.Lang.Object, IExecutorService
     {
         public ExecutorServiceInvoker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+}
+
+namespace Java.Util
+{
+    [Register("java/util/UUID", DoNotGenerateAcw = true)]
+    public sealed class UUID : Java.Lang.Object
+    {
+        internal UUID(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+        public override string ToString() => JavaSide.Invoke("java/util/UUID", "toString.()Ljava/lang/String;", this, true, Array.Empty<object>())?.ToString();
     }
 }

@@ -1,0 +1,150 @@
+using System;
+using Android.Runtime;
+
+namespace QuabeLia.BoundBeacon {
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='org.altbeacon.beacon']/interface[@name='MonitorNotifier']"
+	[Register ("org/altbeacon/beacon/MonitorNotifier", "", "QuabeLia.BoundBeacon.IMonitorNotifierInvoker")]
+	public partial interface IMonitorNotifier : IJavaObject {
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.altbeacon.beacon']/interface[@name='MonitorNotifier']/method[@name='didDetermineStateForRegion' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='org.altbeacon.beacon.Region']]"
+		[Register ("didDetermineStateForRegion", "(ILorg/altbeacon/beacon/Region;)V", "GetDidDetermineStateForRegion_ILorg_altbeacon_beacon_Region_Handler:QuabeLia.BoundBeacon.IMonitorNotifierInvoker, QuabeLia.BoundBeacon")]
+		void DidDetermineStateForRegion (int state, global::QuabeLia.BoundBeacon.Region? region);
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.altbeacon.beacon']/interface[@name='MonitorNotifier']/method[@name='didEnterRegion' and count(parameter)=1 and parameter[1][@type='org.altbeacon.beacon.Region']]"
+		[Register ("didEnterRegion", "(Lorg/altbeacon/beacon/Region;)V", "GetDidEnterRegion_Lorg_altbeacon_beacon_Region_Handler:QuabeLia.BoundBeacon.IMonitorNotifierInvoker, QuabeLia.BoundBeacon")]
+		void DidEnterRegion (global::QuabeLia.BoundBeacon.Region? region);
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.altbeacon.beacon']/interface[@name='MonitorNotifier']/method[@name='didExitRegion' and count(parameter)=1 and parameter[1][@type='org.altbeacon.beacon.Region']]"
+		[Register ("didExitRegion", "(Lorg/altbeacon/beacon/Region;)V", "GetDidExitRegion_Lorg_altbeacon_beacon_Region_Handler:QuabeLia.BoundBeacon.IMonitorNotifierInvoker, QuabeLia.BoundBeacon")]
+		void DidExitRegion (global::QuabeLia.BoundBeacon.Region? region);
+	}
+
+	[global::Android.Runtime.Register ("org/altbeacon/beacon/MonitorNotifier", DoNotGenerateAcw=true)]
+	internal class IMonitorNotifierInvoker : global::Java.Lang.Object, IMonitorNotifier {
+
+		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("org/altbeacon/beacon/MonitorNotifier", typeof (IMonitorNotifierInvoker));
+
+		static IntPtr java_class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		IntPtr class_ref;
+
+		static IntPtr Validate (IntPtr handle)
+		{
+			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.", JNIEnv.GetClassNameFromInstance (handle), "org.altbeacon.beacon.MonitorNotifier"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		public IMonitorNotifierInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
+			JNIEnv.DeleteLocalRef (local_ref);
+		}
+
+		static Delegate? cb_didDetermineStateForRegion_ILorg_altbeacon_beacon_Region_;
+#pragma warning disable 0169
+		static Delegate GetDidDetermineStateForRegion_ILorg_altbeacon_beacon_Region_Handler ()
+		{
+			if (cb_didDetermineStateForRegion_ILorg_altbeacon_beacon_Region_ == null)
+				cb_didDetermineStateForRegion_ILorg_altbeacon_beacon_Region_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPIL_V) n_DidDetermineStateForRegion_ILorg_altbeacon_beacon_Region_);
+			return cb_didDetermineStateForRegion_ILorg_altbeacon_beacon_Region_;
+		}
+
+		static void n_DidDetermineStateForRegion_ILorg_altbeacon_beacon_Region_ (IntPtr jnienv, IntPtr native__this, int state, IntPtr native_region)
+		{
+			var __this = global::Java.Lang.Object.GetObject<global::QuabeLia.BoundBeacon.IMonitorNotifier> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			var region = global::Java.Lang.Object.GetObject<global::QuabeLia.BoundBeacon.Region> (native_region, JniHandleOwnership.DoNotTransfer);
+			__this.DidDetermineStateForRegion (state, region);
+		}
+#pragma warning restore 0169
+
+		IntPtr id_didDetermineStateForRegion_ILorg_altbeacon_beacon_Region_;
+		public unsafe void DidDetermineStateForRegion (int state, global::QuabeLia.BoundBeacon.Region? region)
+		{
+			if (id_didDetermineStateForRegion_ILorg_altbeacon_beacon_Region_ == IntPtr.Zero)
+				id_didDetermineStateForRegion_ILorg_altbeacon_beacon_Region_ = JNIEnv.GetMethodID (class_ref, "didDetermineStateForRegion", "(ILorg/altbeacon/beacon/Region;)V");
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (state);
+			__args [1] = new JValue (region == null ? IntPtr.Zero : ((global::Java.Lang.Object) region).Handle);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_didDetermineStateForRegion_ILorg_altbeacon_beacon_Region_, __args);
+		}
+
+		static Delegate? cb_didEnterRegion_Lorg_altbeacon_beacon_Region_;
+#pragma warning disable 0169
+		static Delegate GetDidEnterRegion_Lorg_altbeacon_beacon_Region_Handler ()
+		{
+			if (cb_didEnterRegion_Lorg_altbeacon_beacon_Region_ == null)
+				cb_didEnterRegion_Lorg_altbeacon_beacon_Region_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_DidEnterRegion_Lorg_altbeacon_beacon_Region_);
+			return cb_didEnterRegion_Lorg_altbeacon_beacon_Region_;
+		}
+
+		static void n_DidEnterRegion_Lorg_altbeacon_beacon_Region_ (IntPtr jnienv, IntPtr native__this, IntPtr native_region)
+		{
+			var __this = global::Java.Lang.Object.GetObject<global::QuabeLia.BoundBeacon.IMonitorNotifier> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			var region = global::Java.Lang.Object.GetObject<global::QuabeLia.BoundBeacon.Region> (native_region, JniHandleOwnership.DoNotTransfer);
+			__this.DidEnterRegion (region);
+		}
+#pragma warning restore 0169
+
+		IntPtr id_didEnterRegion_Lorg_altbeacon_beacon_Region_;
+		public unsafe void DidEnterRegion (global::QuabeLia.BoundBeacon.Region? region)
+		{
+			if (id_didEnterRegion_Lorg_altbeacon_beacon_Region_ == IntPtr.Zero)
+				id_didEnterRegion_Lorg_altbeacon_beacon_Region_ = JNIEnv.GetMethodID (class_ref, "didEnterRegion", "(Lorg/altbeacon/beacon/Region;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (region == null ? IntPtr.Zero : ((global::Java.Lang.Object) region).Handle);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_didEnterRegion_Lorg_altbeacon_beacon_Region_, __args);
+		}
+
+		static Delegate? cb_didExitRegion_Lorg_altbeacon_beacon_Region_;
+#pragma warning disable 0169
+		static Delegate GetDidExitRegion_Lorg_altbeacon_beacon_Region_Handler ()
+		{
+			if (cb_didExitRegion_Lorg_altbeacon_beacon_Region_ == null)
+				cb_didExitRegion_Lorg_altbeacon_beacon_Region_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_DidExitRegion_Lorg_altbeacon_beacon_Region_);
+			return cb_didExitRegion_Lorg_altbeacon_beacon_Region_;
+		}
+
+		static void n_DidExitRegion_Lorg_altbeacon_beacon_Region_ (IntPtr jnienv, IntPtr native__this, IntPtr native_region)
+		{
+			var __this = global::Java.Lang.Object.GetObject<global::QuabeLia.BoundBeacon.IMonitorNotifier> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			var region = global::Java.Lang.Object.GetObject<global::QuabeLia.BoundBeacon.Region> (native_region, JniHandleOwnership.DoNotTransfer);
+			__this.DidExitRegion (region);
+		}
+#pragma warning restore 0169
+
+		IntPtr id_didExitRegion_Lorg_altbeacon_beacon_Region_;
+		public unsafe void DidExitRegion (global::QuabeLia.BoundBeacon.Region? region)
+		{
+			if (id_didExitRegion_Lorg_altbeacon_beacon_Region_ == IntPtr.Zero)
+				id_didExitRegion_Lorg_altbeacon_beacon_Region_ = JNIEnv.GetMethodID (class_ref, "didExitRegion", "(Lorg/altbeacon/beacon/Region;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (region == null ? IntPtr.Zero : ((global::Java.Lang.Object) region).Handle);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_didExitRegion_Lorg_altbeacon_beacon_Region_, __args);
+		}
+	}
+}
