@@ -8,7 +8,7 @@ using Java.Interop;
 namespace QuabeLia.BoundBeacon
 {
     [global::Android.Runtime.Register ("org/altbeacon/beacon/BeaconData", DoNotGenerateAcw=true)]
-	partial interface IBeaconData : IJavaObject {
+	public partial interface IBeaconData : IJavaObject {
 
         // Metadata.xml XPath method reference: path="/api/package[@name='org.altbeacon.beacon']/interface[@name='BeaconData']/method[@name='get' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
         [Register ("get", "(Ljava/lang/String;)Ljava/lang/String;", "GetGet_Ljava_lang_String_Handler")]

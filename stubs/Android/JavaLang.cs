@@ -95,6 +95,8 @@ namespace Java.Lang
         protected virtual Type ThresholdType => typeof(Throwable);
         protected void SetHandle(IntPtr value, JniHandleOwnership transfer) { peer.Dispose(); peer = new Object(value, transfer); }
         public void Dispose() => peer.Dispose();
+        // Generated code casts a Throwable to Java.Lang.Object to read its handle.
+        public static explicit operator Object(Throwable value) => value?.peer;
     }
 
     [Register("java/lang/Exception", DoNotGenerateAcw = true)]

@@ -58,7 +58,7 @@ namespace QuabeLia.BoundBeacon.Powersave {
 				__args [0] = new JniArgumentValue ((context == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
 				__args [1] = new JniArgumentValue (countActiveActivityStrategy);
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Z)V", this.GetType (), __args);
-				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (__r.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;Z)V", this, __args);
 			} finally {
 				global::System.GC.KeepAlive (context);
