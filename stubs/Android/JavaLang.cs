@@ -81,20 +81,33 @@ namespace Java.Lang
         public override string ToString() => GetType().FullName + "@" + handle.ToString("x");
     }
 
-    public class Throwable : Exception, IJavaObject, IJavaPeerable
+    public class Throwable : System.Exception, IJavaObject, IJavaPeerable
     {
-        readonly Object peer;
+        Object peer;
         public Throwable() : this((string)null) { }
         public Throwable(string message) : base(message) { peer = new Object(); JavaSide.SetFieldValue(peer, "message", message); }
-        public Throwable(string message, Exception inner) : base(message, inner) { peer = new Object(); }
+        public Throwable(string message, System.Exception inner) : base(message, inner) { peer = new Object(); }
         public Throwable(IntPtr handle, JniHandleOwnership transfer) : base("Java exception") { peer = new Object(handle, transfer); }
         public IntPtr Handle => peer.Handle;
         public JniObjectReference PeerReference => peer.PeerReference;
         public virtual JniPeerMembers JniPeerMembers => peer.JniPeerMembers;
+        protected virtual IntPtr ThresholdClass => JniPeerMembers.JniPeerType.PeerReference.Handle;
+        protected virtual Type ThresholdType => typeof(Throwable);
+        protected void SetHandle(IntPtr value, JniHandleOwnership transfer) { peer.Dispose(); peer = new Object(value, transfer); }
         public void Dispose() => peer.Dispose();
+        // Generated code casts a Throwable to Java.Lang.Object to read its handle.
+        public static explicit operator Object(Throwable value) => value?.peer;
     }
 
-    public class RuntimeException : Throwable
+    [Register("java/lang/Exception", DoNotGenerateAcw = true)]
+    public class Exception : Throwable
+    {
+        public Exception() { }
+        public Exception(string message) : base(message) { }
+        protected Exception(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
+    public class RuntimeException : Exception
     {
         public RuntimeException() { }
         public RuntimeException(string message) : base(message) { }
@@ -192,5 +205,15 @@ namespace Java.Util.Concurrent
     internal sealed class ExecutorServiceInvoker : Java.Lang.Object, IExecutorService
     {
         public ExecutorServiceInvoker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+}
+
+namespace Java.Util
+{
+    [Register("java/util/UUID", DoNotGenerateAcw = true)]
+    public sealed class UUID : Java.Lang.Object
+    {
+        internal UUID(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+        public override string ToString() => JavaSide.Invoke("java/util/UUID", "toString.()Ljava/lang/String;", this, true, Array.Empty<object>())?.ToString();
     }
 }
