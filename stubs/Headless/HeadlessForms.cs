@@ -97,10 +97,13 @@ namespace Headless
             Device.SetFlowDirection(FlowDirection.LeftToRight);
             DependencyService.Register<ISystemResourcesProvider, HeadlessResources>();
             DependencyService.Register<IDeserializer, HeadlessDeserializer>();
-            // Like Forms.Init on a phone: the core assemblies are known to the registrar.
+            // Like Forms.Init on a phone: the registrar and DependencyService scan the loaded assemblies once, so the
+            // XAML assembly (its resource loader for ResourceDictionary Source) must be loaded before.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Xamarin.Forms.Xaml.Extensions).TypeHandle);
             Registrar.RegisterAll(new Type[0]);
             Dialogs.Init();
         }
+
     }
 
     class HeadlessDeviceInfo : DeviceInfo
