@@ -122,7 +122,7 @@ namespace XamBasePacket.Effects
     // Attached gradient/border settings; On adds or removes the platform effect on the view.
     public static class GradientBackground
     {
-        public enum Orientation { LeftRight, RightLeft, TopToBottom, BottomToTop, TopLeftBottomRight, BottomRightTopLeft, TopRightBottomLeft, BottomLeftTopRight, Vertical, Horizontal }
+        public enum Orientation { LeftRight, RightLeft, TopToBottom, TopBottom, TrBl, ToBottom, BottomToTop, TopLeftBottomRight, BottomRightTopLeft, TopRightBottomLeft, BottomLeftTopRight, Vertical, Horizontal }
         public enum BorderType { None, Solid, Dashed }
 
         public static readonly BindableProperty OnProperty = BindableProperty.CreateAttached("On", typeof(bool), typeof(GradientBackground), false, propertyChanged: OnChanged);
