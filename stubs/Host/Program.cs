@@ -1,6 +1,7 @@
 // Start program written for this build: does the phone platform's part of starting the app (headless Xamarin.Forms,
 // the Application object and its start), shows the current page as text and applies typed commands.
 using System;
+using System.Threading;
 using System.Threading.Tasks;
 using Headless;
 using QuadeMex.Effects;
@@ -15,6 +16,8 @@ namespace Host
         public static int Main(string[] args)
         {
             HeadlessForms.Init();
+            using var servers = new TryServers();
+            servers.Start(System.IO.Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, "try"));
             var main = HeadlessForms.Main;
             TaskScheduler.UnobservedTaskException += (s, e) => Console.Error.WriteLine("[unobserved] " + e.Exception.GetBaseException());
             PageText.LongPressProperties.Add((ButtonOptions.LongPressCommandProperty, ButtonOptions.LongPressCommandParamsProperty));
@@ -35,6 +38,9 @@ namespace Host
                 return 1;
             }
             main.WaitIdle(Quiet, MaxWait);
+            for (var waited = 0; waited < 100 && Render(main).Contains("(SplashPage)"); waited++)
+                Thread.Sleep(200);
+            main.WaitIdle(Quiet, MaxWait);
             Show(main);
 
             string line;
@@ -46,17 +52,24 @@ namespace Host
                 Console.WriteLine("> " + line);
                 try
                 {
-                    var message = main.Invoke(() => PageInput.Run(line)).GetAwaiter().GetResult();
+                    var words = line.Split(' ', 2);
+                    if (words[0] == "pick") Xamarin.Essentials.FilePicker.PickFilePath = words.Length > 1 ? words[1] : null;
+                    if (words[0] == "controller") { Console.WriteLine(servers.Controllers(words.Length > 1 ? words[1] : "")); continue; }
+                    var message = words[0] == "pick" ? "picked " + Xamarin.Essentials.FilePicker.PickFilePath : main.Invoke(() => PageInput.Run(line)).GetAwaiter().GetResult();
                     if (message != null) Console.WriteLine(message);
                 }
                 catch (Exception e) { Console.WriteLine("error: " + e.GetBaseException().Message); }
                 main.WaitIdle(Quiet, MaxWait);
+                // Work the page shows as busy (a pass request, a sign-in) ends before the page is shown.
+                for (var waited = 0; waited < 100 && Render(main).Contains("(busy)"); waited++) Thread.Sleep(100);
                 Show(main);
             }
             main.Invoke(() => Application.Current?.SendSleep()).Wait(TimeSpan.FromSeconds(5));
             return 0;
         }
 
-        static void Show(MainLoop main) => Console.Write(main.Invoke(() => Task.FromResult(PageText.Render())).GetAwaiter().GetResult());
+        static string Render(MainLoop main) => main.Invoke(() => Task.FromResult(PageText.Render())).GetAwaiter().GetResult();
+
+        static void Show(MainLoop main) => Console.Write(Render(main));
     }
 }

@@ -28,10 +28,11 @@ namespace WebApiServer
         /// <summary>Makes a key of raw id <paramref name="rawId"/> for the controllers <paramref name="points"/>,
         /// reached at 127.0.0.1:<paramref name="controllerPort"/>; keyType 1 is a permanent key, 2 a temporary one.</summary>
         public static MadeKey Make(ApiStore store, string cloudUrl, string keyName, uint rawId, string password,
-            uint keyValue, int controllerPort, IEnumerable<ControlPointDto> points, byte keyType = 1)
+            uint keyValue, int controllerPort, IEnumerable<ControlPointDto> points, byte keyType = 1,
+            byte[] key1 = null, byte[] key2 = null)
         {
-            var key1 = RandomNumberGenerator.GetBytes(32);
-            var key2 = RandomNumberGenerator.GetBytes(32);
+            key1 ??= RandomNumberGenerator.GetBytes(32);
+            key2 ??= RandomNumberGenerator.GetBytes(32);
             var id = BitConverter.GetBytes(rawId);
             if (BitConverter.IsLittleEndian) Array.Reverse(id);
             var keyBytes = id.Concat(new byte[] { 0, keyType }).ToArray();
