@@ -13,35 +13,19 @@ namespace Host
     {
         static readonly TimeSpan Quiet = TimeSpan.FromMilliseconds(400), MaxWait = TimeSpan.FromSeconds(20);
 
+        static MainLoop _main;
+
+        public static TryServers Servers { get; private set; }
+
         public static int Main(string[] args)
         {
-            HeadlessForms.Init();
-            using var servers = new TryServers();
-            servers.Start(System.IO.Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, "try"));
-            var main = HeadlessForms.Main;
-            TaskScheduler.UnobservedTaskException += (s, e) => Console.Error.WriteLine("[unobserved] " + e.Exception.GetBaseException());
-            PageText.LongPressProperties.Add((ButtonOptions.LongPressCommandProperty, ButtonOptions.LongPressCommandParamsProperty));
-
-            // As the Android head does: create the App, make it current, then start it.
-            try
-            {
-                main.Invoke(() =>
-                {
-                    var app = new QuadeMex.App(new HostInitializer());
-                    Application.Current = app;
-                    app.SendStart();
-                }).GetAwaiter().GetResult();
-            }
+            try { Start(); }
             catch (Exception e)
             {
                 Console.Error.WriteLine("The app failed to start: " + e);
                 return 1;
             }
-            main.WaitIdle(Quiet, MaxWait);
-            for (var waited = 0; waited < 100 && Render(main).Contains("(SplashPage)"); waited++)
-                Thread.Sleep(200);
-            main.WaitIdle(Quiet, MaxWait);
-            Show(main);
+            Console.Write(Render());
 
             string line;
             while ((line = Console.ReadLine()) != null)
@@ -50,26 +34,60 @@ namespace Host
                 if (line.Length == 0) continue;
                 if (line == "quit" || line == "exit") break;
                 Console.WriteLine("> " + line);
-                try
-                {
-                    var words = line.Split(' ', 2);
-                    if (words[0] == "pick") Xamarin.Essentials.FilePicker.PickFilePath = words.Length > 1 ? words[1] : null;
-                    if (words[0] == "controller") { Console.WriteLine(servers.Controllers(words.Length > 1 ? words[1] : "")); continue; }
-                    var message = words[0] == "pick" ? "picked " + Xamarin.Essentials.FilePicker.PickFilePath : main.Invoke(() => PageInput.Run(line)).GetAwaiter().GetResult();
-                    if (message != null) Console.WriteLine(message);
-                }
-                catch (Exception e) { Console.WriteLine("error: " + e.GetBaseException().Message); }
-                main.WaitIdle(Quiet, MaxWait);
-                // Work the page shows as busy (a pass request, a sign-in) ends before the page is shown.
-                for (var waited = 0; waited < 100 && Render(main).Contains("(busy)"); waited++) Thread.Sleep(100);
-                Show(main);
+                Console.Write(Step(line));
             }
-            main.Invoke(() => Application.Current?.SendSleep()).Wait(TimeSpan.FromSeconds(5));
+            _main.Invoke(() => Application.Current?.SendSleep()).Wait(TimeSpan.FromSeconds(5));
+            Servers.Dispose();
             return 0;
         }
 
-        static string Render(MainLoop main) => main.Invoke(() => Task.FromResult(PageText.Render())).GetAwaiter().GetResult();
+        /// <summary>Starts the servers and the app and waits until the first page after the splash shows.</summary>
+        public static void Start()
+        {
+            HeadlessForms.Init();
+            Servers = new TryServers();
+            Servers.Start(System.IO.Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, "try"));
+            _main = HeadlessForms.Main;
+            TaskScheduler.UnobservedTaskException += (s, e) => Console.Error.WriteLine("[unobserved] " + e.Exception.GetBaseException());
+            PageText.LongPressProperties.Add((ButtonOptions.LongPressCommandProperty, ButtonOptions.LongPressCommandParamsProperty));
 
-        static void Show(MainLoop main) => Console.Write(Render(main));
+            // As the Android head does: create the App, make it current, then start it.
+            _main.Invoke(() =>
+            {
+                var app = new QuadeMex.App(new HostInitializer());
+                Application.Current = app;
+                app.SendStart();
+            }).GetAwaiter().GetResult();
+            _main.WaitIdle(Quiet, MaxWait);
+            for (var waited = 0; waited < 100 && Render().Contains("(SplashPage)"); waited++) Thread.Sleep(200);
+            _main.WaitIdle(Quiet, MaxWait);
+        }
+
+        /// <summary>Applies one typed line; gives what it printed and the page shown after it.</summary>
+        public static string Step(string line)
+        {
+            var words = line.Split(' ', 2);
+            var argument = words.Length > 1 ? words[1] : "";
+            string message;
+            try
+            {
+                switch (words[0])
+                {
+                    case "pick":
+                        Xamarin.Essentials.FilePicker.PickFilePath = argument;
+                        message = "picked " + argument;
+                        break;
+                    case "controller": return Servers.Controllers(argument) + Environment.NewLine;
+                    default: message = _main.Invoke(() => PageInput.Run(line)).GetAwaiter().GetResult(); break;
+                }
+            }
+            catch (Exception e) { message = "error: " + e.GetBaseException().Message; }
+            _main.WaitIdle(Quiet, MaxWait);
+            // Work the page shows as busy (a pass request, a sign-in) ends before the page is shown.
+            for (var waited = 0; waited < 100 && Render().Contains("(busy)"); waited++) Thread.Sleep(100);
+            return (message != null ? message + Environment.NewLine : "") + Render();
+        }
+
+        public static string Render() => _main.Invoke(() => Task.FromResult(PageText.Render())).GetAwaiter().GetResult();
     }
 }
