@@ -46,6 +46,7 @@ namespace Headless
         {
             var sb = new StringBuilder();
             var targets = new List<Target>();
+            LastLabel = null;
             var root = CurrentRoot();
             if (root == null) sb.AppendLine("(no page)");
             else RenderPage(root, sb, targets, 0);
@@ -114,7 +115,9 @@ namespace Headless
             !string.IsNullOrEmpty(e.AutomationId) ? e.AutomationId
             : !string.IsNullOrEmpty(e.StyleId) ? e.StyleId
             : !string.IsNullOrEmpty(placeholder) ? placeholder
-            : "field" + index;
+            : LastLabel ?? "field" + index; // else the text written last before it
+
+        static string LastLabel;
 
         /// <summary>Walks one view: writes its line(s), adds its targets, then goes into its children.</summary>
         static void Walk(Element element, StringBuilder sb, List<Target> targets, int depth, int indent)
@@ -127,11 +130,14 @@ namespace Headless
             {
                 case Label label:
                     var text = label.FormattedText?.ToString() ?? label.Text;
-                    if (!string.IsNullOrWhiteSpace(text)) { Line(sb, indent, text); own = new Target { Kind = "label", Texts = { text } }; }
+                    if (!string.IsNullOrWhiteSpace(text)) { LastLabel = text; Line(sb, indent, label.Opacity < 1 ? text + " (dimmed)" : text); own = new Target { Kind = "label", Texts = { text } }; }
+                    // A tappable span (a link in a text) is a target of its own.
+                    foreach (var span in label.FormattedText?.Spans.Where(s => s.GestureRecognizers.OfType<TapGestureRecognizer>().Any()) ?? Enumerable.Empty<Span>())
+                        targets.Add(new Target { Kind = "link", Texts = { span.Text?.Trim() }, Depth = depth + 1, Tap = () => span.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(label) });
                     break;
                 case Button button:
                     Line(sb, indent, $"[{button.Text}]");
-                    own = new Target { Kind = "button", Texts = { button.Text }, Tap = () => button.SendClicked() };
+                    own = new Target { Kind = "button", Texts = { button.Text, $"{LastLabel} {button.Text}".Trim() }, Tap = () => button.SendClicked() }; // also by the text before it
                     break;
                 case ImageButton ib:
                     var name = ib.AutomationId ?? ib.StyleId ?? SourceName(ib.Source) ?? "image button";
@@ -157,6 +163,11 @@ namespace Headless
                     var swn = FieldName(sw, null, targets.Count);
                     Line(sb, indent, $"switch {swn}: {(sw.IsToggled ? "on" : "off")}");
                     own = new Target { Kind = "switch", Texts = { swn }, Tap = () => sw.IsToggled = !sw.IsToggled };
+                    break;
+                case Slider slider:
+                    var sln = FieldName(slider, null, targets.Count);
+                    Line(sb, indent, $"slider {sln}: {slider.Value} ({slider.Minimum}..{slider.Maximum})");
+                    own = new Target { Kind = "entry", Texts = { sln }, Type = v => slider.Value = double.Parse(v, System.Globalization.CultureInfo.InvariantCulture) };
                     break;
                 case CheckBox cb:
                     var cbn = FieldName(cb, null, targets.Count);
@@ -266,20 +277,24 @@ namespace Headless
             return views;
         }
 
+        /// <summary>A view the items view shows besides its items (header, empty view): it takes the items view's binding context.</summary>
+        static void Attached(View view, ItemsView items, StringBuilder sb, List<Target> targets, int depth, int indent)
+        {
+            if (view.Parent == null) view.Parent = items;
+            view.BindingContext = items.BindingContext;
+            Walk(view, sb, targets, depth + 1, indent + 1);
+        }
+
         static void WalkItemsView(ItemsView items, StringBuilder sb, List<Target> targets, int depth, int indent)
         {
             var views = Realize(items);
             var source = items.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
             var position = items is CarouselView carousel ? carousel.Position : -1;
+            if (items is StructuredItemsView { Header: View header }) Attached(header, items, sb, targets, depth, indent);
             Line(sb, indent, $"{items.GetType().Name} ({views.Count}){(position >= 0 && views.Count > 0 ? $", showing {position + 1}" : "")}:");
             if (views.Count == 0 && items.EmptyView != null)
             {
-                if (items.EmptyView is View empty)
-                {
-                    if (empty.Parent == null) empty.Parent = items;
-                    empty.BindingContext = items.BindingContext;
-                    Walk(empty, sb, targets, depth + 1, indent + 1);
-                }
+                if (items.EmptyView is View empty) Attached(empty, items, sb, targets, depth, indent);
                 else Line(sb, indent + 1, items.EmptyView.ToString());
             }
             for (int i = 0; i < views.Count; i++)

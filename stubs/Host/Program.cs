@@ -1,6 +1,7 @@
 // Start program written for this build: does the phone platform's part of starting the app (headless Xamarin.Forms,
 // the Application object and its start), shows the current page as text and applies typed commands.
 using System;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Headless;
@@ -16,10 +17,16 @@ namespace Host
         public static int Main(string[] args)
         {
             HeadlessForms.Init();
+            // As MainActivity.CreateLogger does: the Serilog logger writing the log files under the app data folder.
+            Serilog.Log.Logger = ControllerSubModule.Logger.LoggerProvider.GetLoggerConfiguration(QuadeMex.Constants.Constants.AppEnvironment.ToString())
+                .Enrich.WithProperty("Platform", "Host").CreateLogger();
+            ControllerSubModule.Logger.MacsLogger.CategoryName = "SelteZo";
             using var servers = new TryServers();
             servers.Start(System.IO.Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, "try"));
             var main = HeadlessForms.Main;
             TaskScheduler.UnobservedTaskException += (s, e) => Console.Error.WriteLine("[unobserved] " + e.Exception.GetBaseException());
+            Xamarin.Essentials.Browser.Opened += uri => Console.WriteLine("[browser] opens " + uri);
+            Xamarin.Essentials.Share.Requested += r => Console.WriteLine($"[share] {r.Title}: " + (r is Xamarin.Essentials.ShareFileRequest f ? Shared(f.File.FullPath) : ((Xamarin.Essentials.ShareTextRequest)r).Text));
             PageText.LongPressProperties.Add((ButtonOptions.LongPressCommandProperty, ButtonOptions.LongPressCommandParamsProperty));
 
             // As the Android head does: create the App, make it current, then start it.
@@ -54,6 +61,7 @@ namespace Host
                 {
                     var words = line.Split(' ', 2);
                     if (words[0] == "pick") Xamarin.Essentials.FilePicker.PickFilePath = words.Length > 1 ? words[1] : null;
+                    if (words[0] == "theme") { Console.WriteLine(Theme(main, words.Length > 1 ? words[1] : "")); continue; }
                     if (words[0] == "controller") { Console.WriteLine(servers.Controllers(words.Length > 1 ? words[1] : "")); continue; }
                     var message = words[0] == "pick" ? "picked " + Xamarin.Essentials.FilePicker.PickFilePath : main.Invoke(() => PageInput.Run(line)).GetAwaiter().GetResult();
                     if (message != null) Console.WriteLine(message);
@@ -67,6 +75,17 @@ namespace Host
             main.Invoke(() => Application.Current?.SendSleep()).Wait(TimeSpan.FromSeconds(5));
             return 0;
         }
+
+        // The phone's dark-mode setting: Android tells the activity, whose OnConfigurationChanged applies the theme.
+        static string Theme(MainLoop main, string theme)
+        {
+            if (!Enum.TryParse(theme, true, out Xamarin.Essentials.AppTheme t)) return "theme dark|light";
+            Xamarin.Essentials.AppInfo.RequestedTheme = t;
+            return main.Invoke(() => { QuadeMex.App.ApplyTheme(); return Task.FromResult("[theme] " + string.Join(", ", Application.Current.Resources.MergedDictionaries.Select(d => d.GetType().Name))); }).GetAwaiter().GetResult();
+        }
+
+        static string Shared(string path) => path == null ? "(no file)" : path.EndsWith(".zip")
+            ? path + " [" + string.Join(", ", System.IO.Compression.ZipFile.OpenRead(path).Entries.Select(e => $"{e.FullName} {e.Length} bytes")) + "]" : path;
 
         static string Render(MainLoop main) => main.Invoke(() => Task.FromResult(PageText.Render())).GetAwaiter().GetResult();
 

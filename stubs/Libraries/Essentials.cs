@@ -120,7 +120,7 @@ namespace Xamarin.Essentials
         public static string PackageName => Name;
         public static string VersionString => Entry?.GetName().Version?.ToString(3) ?? "1.0.0";
         public static string BuildString => Entry?.GetName().Version?.Revision.ToString() ?? "0";
-        public static AppTheme RequestedTheme =>
+        public static AppTheme RequestedTheme { get; set; } =
             Enum.TryParse(Environment.GetEnvironmentVariable("QUADEMEX_THEME"), true, out AppTheme t) ? t : AppTheme.Light;
         public static int SettingsUIRequests { get; private set; }
         public static void ShowSettingsUI() => SettingsUIRequests++;

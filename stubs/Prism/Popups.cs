@@ -10,7 +10,8 @@ using Xamarin.Forms;
 
 namespace Rg.Plugins.Popup.Pages
 {
-    public class PopupPage : ContentPage { }
+    // The back button closes a popup unless the popup's own handler says otherwise.
+    public class PopupPage : ContentPage { protected override bool OnBackButtonPressed() => false; }
 }
 
 namespace Rg.Plugins.Popup.Contracts

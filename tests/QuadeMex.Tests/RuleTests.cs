@@ -101,5 +101,18 @@ namespace QuadeMex.Tests
             Assert.Equal(DeviceStatus.AccessDenied, records[0].Status);
             Assert.Empty(await repo.GetRecords(99));
         }
+
+        [Fact]
+        public void App_settings_start_off_and_are_kept_for_the_next_start()
+        {
+            new AppData();
+            var first = new AppSettingsService(new XamBasePacket.Services.Storage.StorageService(), new XamBasePacket.Services.Storage.SecureStorageService());
+            Assert.Equal((false, false, 3.0, 20000L), (first.IsVibroConfirmation, first.IsAudioConfirmation, first.RangingOpenDistance, first.RangingTimeInMs));
+
+            (first.IsVibroConfirmation, first.IsAudioConfirmation, first.RangingOpenDistance, first.ScreenActivationWindowInMs) = (true, true, 1.5, 12000L);
+
+            var next = new AppSettingsService(new XamBasePacket.Services.Storage.StorageService(), new XamBasePacket.Services.Storage.SecureStorageService());
+            Assert.Equal((true, true, 1.5, 12000L), (next.IsVibroConfirmation, next.IsAudioConfirmation, next.RangingOpenDistance, next.ScreenActivationWindowInMs));
+        }
     }
 }
