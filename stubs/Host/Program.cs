@@ -1,6 +1,7 @@
 // Start program written for this build: does the phone platform's part of starting the app (headless Xamarin.Forms,
 // the Application object and its start), shows the current page as text and applies typed commands.
 using System;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Headless;
@@ -45,10 +46,16 @@ namespace Host
         public static void Start()
         {
             HeadlessForms.Init();
+            // As MainActivity.CreateLogger does: the Serilog logger writing the log files under the app data folder.
+            Serilog.Log.Logger = ControllerSubModule.Logger.LoggerProvider.GetLoggerConfiguration(QuadeMex.Constants.Constants.AppEnvironment.ToString())
+                .Enrich.WithProperty("Platform", "Host").CreateLogger();
+            ControllerSubModule.Logger.MacsLogger.CategoryName = "SelteZo";
             Servers = new TryServers();
             Servers.Start(System.IO.Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, "try"));
             _main = HeadlessForms.Main;
             TaskScheduler.UnobservedTaskException += (s, e) => Console.Error.WriteLine("[unobserved] " + e.Exception.GetBaseException());
+            Xamarin.Essentials.Browser.Opened += uri => Console.WriteLine("[browser] opens " + uri);
+            Xamarin.Essentials.Share.Requested += r => Console.WriteLine($"[share] {r.Title}: " + (r is Xamarin.Essentials.ShareFileRequest f ? Shared(f.File.FullPath) : ((Xamarin.Essentials.ShareTextRequest)r).Text));
             PageText.LongPressProperties.Add((ButtonOptions.LongPressCommandProperty, ButtonOptions.LongPressCommandParamsProperty));
 
             // As the Android head does: create the App, make it current, then start it.
@@ -77,6 +84,7 @@ namespace Host
                         Xamarin.Essentials.FilePicker.PickFilePath = argument;
                         message = "picked " + argument;
                         break;
+                    case "theme": return Theme(argument) + Environment.NewLine;
                     case "controller": return Servers.Controllers(argument) + Environment.NewLine;
                     default: message = _main.Invoke(() => PageInput.Run(line)).GetAwaiter().GetResult(); break;
                 }
@@ -87,6 +95,17 @@ namespace Host
             for (var waited = 0; waited < 100 && Render().Contains("(busy)"); waited++) Thread.Sleep(100);
             return (message != null ? message + Environment.NewLine : "") + Render();
         }
+
+        // The phone's dark-mode setting: Android tells the activity, whose OnConfigurationChanged applies the theme.
+        static string Theme(string theme)
+        {
+            if (!Enum.TryParse(theme, true, out Xamarin.Essentials.AppTheme t)) return "theme dark|light";
+            Xamarin.Essentials.AppInfo.RequestedTheme = t;
+            return _main.Invoke(() => { QuadeMex.App.ApplyTheme(); return Task.FromResult("[theme] " + string.Join(", ", Application.Current.Resources.MergedDictionaries.Select(d => d.GetType().Name))); }).GetAwaiter().GetResult();
+        }
+
+        static string Shared(string path) => path == null ? "(no file)" : path.EndsWith(".zip")
+            ? path + " [" + string.Join(", ", System.IO.Compression.ZipFile.OpenRead(path).Entries.Select(e => $"{e.FullName} {e.Length} bytes")) + "]" : path;
 
         public static string Render() => _main.Invoke(() => Task.FromResult(PageText.Render())).GetAwaiter().GetResult();
     }
