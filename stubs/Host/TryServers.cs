@@ -16,21 +16,27 @@ namespace Host
         const uint Controller = 3001;
         int _controllerPort;
 
-        public ApiServer Api { get; } = new ApiServer();
+        public ApiServer Api { get; private set; }
         public ControllerSimulator Door { get; private set; }
 
         public void Start(string folder)
         {
+            // A later start on the same data folder keeps the ports and the key pair, so imported keys still work.
+            Directory.CreateDirectory(folder);
+            var saved = Path.Combine(folder, "servers.txt");
+            var last = File.Exists(saved) ? File.ReadAllText(saved).Split(' ') : null;
+            if (last != null) _first = new MadeKey { Key1 = Convert.FromBase64String(last[2]), Key2 = Convert.FromBase64String(last[3]) };
+            Api = new ApiServer(port: last != null ? int.Parse(last[0]) : 0);
             Api.Start();
             HttpClientProvider.HostRedirects["airkeys.example"] = new Uri(Api.BaseUrl);
-            Directory.CreateDirectory(folder);
             var doors = new[] { new ControlPointDto { Serial = 3001, Name = "Entrance" }, new ControlPointDto { Serial = 3002, Name = "Office" } };
             var granted = Make(folder, "granted.vke", "Staff", 1001, doors);
             var denied = Make(folder, "denied.vke", "Visitor", 1002, doors);
             Door = new ControllerSimulator(Controller, granted.Key1, granted.Key2) { Log = m => Console.WriteLine("[controller] " + m) };
             Door.AddKey(granted.KeyBytes, PassStatus.Granted);
             Door.AddKey(denied.KeyBytes, PassStatus.Denied);
-            _controllerPort = Door.Start();
+            _controllerPort = Door.Start(last != null ? int.Parse(last[1]) : 0);
+            File.WriteAllText(saved, $"{Api.Port} {_controllerPort} {Convert.ToBase64String(granted.Key1)} {Convert.ToBase64String(granted.Key2)}");
             granted.Record.Port = denied.Record.Port = _controllerPort;
             Console.WriteLine($"[servers] web API {Api.BaseUrl}; controller {Controller} on 127.0.0.1:{_controllerPort}; key files in {folder}");
         }
