@@ -71,6 +71,7 @@ namespace Headless
 
         static void RenderPage(Page page, StringBuilder sb, List<Target> targets, int depth)
         {
+            page.IsPlatformEnabled = true; // shown, as a renderer would: alerts asked for before now come up
             switch (page)
             {
                 case NavigationPage nav:
@@ -141,7 +142,7 @@ namespace Headless
                 case Entry entry:
                     var en = FieldName(entry, entry.Placeholder, targets.Count);
                     Line(sb, indent, $"{en}: {(entry.IsPassword && !string.IsNullOrEmpty(entry.Text) ? "****" : entry.Text)}_");
-                    own = new Target { Kind = "entry", Texts = { en }, Type = v => { entry.Text = v; entry.SendCompleted(); } };
+                    own = new Target { Kind = "entry", Texts = { en }, Type = v => { Focus(entry, true); entry.Text = v; entry.SendCompleted(); Focus(entry, false); } };
                     break;
                 case Editor editor:
                     var edn = FieldName(editor, editor.Placeholder, targets.Count);
@@ -168,7 +169,7 @@ namespace Headless
                     break;
                 case View view when CommandOf(view) is ICommand command:
                     // A custom control with its own Command (drawn controls): tapping runs the command.
-                    var label2 = view.GetType().GetProperty("Text")?.GetValue(view) as string ?? view.AutomationId ?? view.StyleId ?? view.GetType().Name;
+                    var label2 = view.GetType().GetProperty("Text")?.GetValue(view) as string ?? SourceName(view.GetType().GetProperty("Icon")?.GetValue(view) as ImageSource) ?? view.AutomationId ?? view.StyleId ?? view.GetType().Name;
                     Line(sb, indent, $"[{label2}]");
                     var parameter = view.GetType().GetProperty("CommandParameter")?.GetValue(view);
                     own = new Target { Kind = "button", Texts = { label2 }, Tap = () => { if (command.CanExecute(parameter)) command.Execute(parameter); } };
@@ -205,6 +206,9 @@ namespace Headless
                 }
             }
         }
+
+        /// <summary>Typing goes into a focused field; the user then leaves it (Focused/Unfocused are raised).</summary>
+        static void Focus(VisualElement e, bool on) => ((IVisualElementController)e).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, on);
 
         static string SourceName(ImageSource s) => s switch
         {
@@ -257,8 +261,8 @@ namespace Headless
                 var template = items.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, items) : items.ItemTemplate;
                 var content = template?.CreateContent();
                 var view = content as View ?? (content as ViewCell)?.View ?? new Label { Text = item?.ToString() };
+                view.BindingContext = item; // the item first, as the platform's item holders do
                 view.Parent = items;
-                view.BindingContext = item;
                 views.Add(view);
             }
             realized.Items = source;

@@ -55,7 +55,9 @@ namespace Host
                     var words = line.Split(' ', 2);
                     if (words[0] == "pick") Xamarin.Essentials.FilePicker.PickFilePath = words.Length > 1 ? words[1] : null;
                     if (words[0] == "controller") { Console.WriteLine(servers.Controllers(words.Length > 1 ? words[1] : "")); continue; }
-                    var message = words[0] == "pick" ? "picked " + Xamarin.Essentials.FilePicker.PickFilePath : main.Invoke(() => PageInput.Run(line)).GetAwaiter().GetResult();
+                    var message = words[0] == "pick" ? "picked " + Xamarin.Essentials.FilePicker.PickFilePath
+                        : words[0] == "scan" ? main.Invoke(() => Task.FromResult(TryReaders.Scan(PageText.CurrentRoot(), words.Length > 1 ? words[1] : ""))).GetAwaiter().GetResult()
+                        : main.Invoke(() => PageInput.Run(line)).GetAwaiter().GetResult();
                     if (message != null) Console.WriteLine(message);
                 }
                 catch (Exception e) { Console.WriteLine("error: " + e.GetBaseException().Message); }

@@ -32,6 +32,7 @@ namespace Host
             Door.AddKey(denied.KeyBytes, PassStatus.Denied);
             _controllerPort = Door.Start();
             granted.Record.Port = denied.Record.Port = _controllerPort;
+            TryReaders.Start(Api.Store, folder);
             Console.WriteLine($"[servers] web API {Api.BaseUrl}; controller {Controller} on 127.0.0.1:{_controllerPort}; key files in {folder}");
         }
 

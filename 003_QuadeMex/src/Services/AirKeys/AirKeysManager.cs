@@ -79,7 +79,7 @@ namespace QuadeMex.Services.AirKeys
             }
 
             if (key?.Key == null
-                || key.Key.Length != 28
+                || key.Key.Length != 30
                 || key.Serial == 0
                 || string.IsNullOrEmpty(key.Wiegand26)
                 || string.IsNullOrEmpty(key.Wiegand34))
