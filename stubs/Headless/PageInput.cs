@@ -10,11 +10,19 @@ namespace Headless
 {
     public static class PageInput
     {
-        /// <summary>The best target for a text: exact match before prefix before contains; the deepest wins a tie.</summary>
+        /// <summary>The best target for a text: exact match before prefix before contains; the deepest wins a tie.
+        /// TEXT#N takes the N-th of the equally good ones in screen order (for buttons alike, e.g. three [⎘]).</summary>
         public static Target Find(string text, Func<Target, bool> can)
         {
             if (Application.Current != null) PageText.Render();
             var candidates = PageText.Targets.Where(can).ToList();
+            var hash = text.LastIndexOf('#');
+            if (hash > 0 && int.TryParse(text.Substring(hash + 1), out var nth) && nth > 0)
+            {
+                text = text.Substring(0, hash);
+                var same = candidates.Where(c => c.Texts.Any(t => string.Equals(t, text, StringComparison.OrdinalIgnoreCase))).ToList();
+                return nth <= same.Count ? same[nth - 1] : null;
+            }
             foreach (var match in new Func<string, bool>[]
             {
                 t => string.Equals(t, text, StringComparison.OrdinalIgnoreCase),

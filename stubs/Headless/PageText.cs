@@ -155,12 +155,12 @@ namespace Headless
                     own = new Target { Kind = "entry", Texts = { sn }, Type = v => { search.Text = v; search.OnSearchButtonPressed(); } };
                     break;
                 case Switch sw:
-                    var swn = FieldName(sw, null, targets.Count);
+                    var swn = FieldName(sw, LabelBefore(targets), targets.Count);
                     Line(sb, indent, $"switch {swn}: {(sw.IsToggled ? "on" : "off")}");
                     own = new Target { Kind = "switch", Texts = { swn }, Tap = () => sw.IsToggled = !sw.IsToggled };
                     break;
                 case CheckBox cb:
-                    var cbn = FieldName(cb, null, targets.Count);
+                    var cbn = FieldName(cb, LabelBefore(targets), targets.Count);
                     Line(sb, indent, $"check {cbn}: {(cb.IsChecked ? "on" : "off")}");
                     own = new Target { Kind = "switch", Texts = { cbn }, Tap = () => cb.IsChecked = !cb.IsChecked };
                     break;
@@ -210,10 +210,13 @@ namespace Headless
         /// <summary>Typing goes into a focused field; the user then leaves it (Focused/Unfocused are raised).</summary>
         static void Focus(VisualElement e, bool on) => ((IVisualElementController)e).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, on);
 
+        /// <summary>A switch or check box is named by the label written just before it, if any.</summary>
+        static string LabelBefore(List<Target> targets) => targets.Count > 0 && targets[^1].Kind == "label" ? targets[^1].Texts[0] : null;
+
         static string SourceName(ImageSource s) => s switch
         {
             FileImageSource f => f.File,
-            FontImageSource f => f.Glyph,
+            FontImageSource f => f.Glyph != null && f.Glyph.Any(c => c >= '\uE000' && c <= '\uF8FF') ? string.Concat(f.Glyph.Select(c => $"U+{(int)c:X4}")) : f.Glyph, // icon-font glyphs have no printable form
             _ => null
         };
 

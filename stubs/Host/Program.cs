@@ -43,7 +43,7 @@ namespace Host
             main.WaitIdle(Quiet, MaxWait);
             Show(main);
 
-            string line;
+            string line, copied = null;
             while ((line = Console.ReadLine()) != null)
             {
                 line = line.Trim();
@@ -62,6 +62,7 @@ namespace Host
                 }
                 catch (Exception e) { Console.WriteLine("error: " + e.GetBaseException().Message); }
                 main.WaitIdle(Quiet, MaxWait);
+                if (Xamarin.Essentials.Clipboard.GetTextAsync().Result is var clip && clip != copied) Console.WriteLine("[clipboard] " + (copied = clip));
                 // Work the page shows as busy (a pass request, a sign-in) ends before the page is shown.
                 for (var waited = 0; waited < 100 && Render(main).Contains("(busy)"); waited++) Thread.Sleep(100);
                 Show(main);

@@ -34,6 +34,19 @@ namespace QuadeMex.Tests
         }
 
         [Fact]
+        public async Task Scanned_air_key_is_parsed_saved_and_then_refused_as_duplicate()
+        {
+            var data = new AppData();
+            var keys = new AirKeysManager(data.Factory, data.Mapper);
+            var qr = "{\"serial\":7001,\"key\":\"" + Convert.ToHexString(new byte[30]).Replace("00", "5A") + "\",\"wiegand26\":\"123,45678\",\"wiegand34\":\"0012345678\",\"dttm\":1700000000}";
+            var key = await keys.ParseAndValidateAirKey(qr);
+            Assert.Equal((7001u, 30, "123,45678"), (key.Serial, key.Key.Length, key.Wiegand26));
+            key.Name = "Office";
+            Assert.True((await keys.SaveAirKey(key)).Id > 0);
+            await Assert.ThrowsAsync<QuadeMex.Exceptions.AirKeyException>(async () => await keys.ParseAndValidateAirKey(qr));
+        }
+
+        [Fact]
         public async Task Reader_is_found_initialized_and_opens_for_its_key_only()
         {
             var data = new AppData();

@@ -19,7 +19,7 @@ namespace QuadeMex.Controls
         {
             Unfocused += (sender, args) =>
             {
-                if (FocusOutCommand?.CanExecute(Text) == true) FocusOutCommand.Execute(Text);
+                if (FocusOutCommand?.CanExecute(IsFocused) == true) FocusOutCommand.Execute(IsFocused);
             };
         }
 
