@@ -72,6 +72,7 @@ namespace Headless
 
         static void RenderPage(Page page, StringBuilder sb, List<Target> targets, int depth)
         {
+            page.IsPlatformEnabled = true; // shown, as a renderer would: alerts asked for before now come up
             switch (page)
             {
                 case NavigationPage nav:
@@ -147,7 +148,7 @@ namespace Headless
                 case Entry entry:
                     var en = FieldName(entry, entry.Placeholder, targets.Count);
                     Line(sb, indent, $"{en}: {(entry.IsPassword && !string.IsNullOrEmpty(entry.Text) ? "****" : entry.Text)}_");
-                    own = new Target { Kind = "entry", Texts = { en }, Type = v => { entry.Text = v; entry.SendCompleted(); } };
+                    own = new Target { Kind = "entry", Texts = { en }, Type = v => { Focus(entry, true); entry.Text = v; entry.SendCompleted(); Focus(entry, false); } };
                     break;
                 case Editor editor:
                     var edn = FieldName(editor, editor.Placeholder, targets.Count);
@@ -160,7 +161,7 @@ namespace Headless
                     own = new Target { Kind = "entry", Texts = { sn }, Type = v => { search.Text = v; search.OnSearchButtonPressed(); } };
                     break;
                 case Switch sw:
-                    var swn = FieldName(sw, null, targets.Count);
+                    var swn = FieldName(sw, LabelBefore(targets), targets.Count);
                     Line(sb, indent, $"switch {swn}: {(sw.IsToggled ? "on" : "off")}");
                     own = new Target { Kind = "switch", Texts = { swn }, Tap = () => sw.IsToggled = !sw.IsToggled };
                     break;
@@ -170,7 +171,7 @@ namespace Headless
                     own = new Target { Kind = "entry", Texts = { sln }, Type = v => slider.Value = double.Parse(v, System.Globalization.CultureInfo.InvariantCulture) };
                     break;
                 case CheckBox cb:
-                    var cbn = FieldName(cb, null, targets.Count);
+                    var cbn = FieldName(cb, LabelBefore(targets), targets.Count);
                     Line(sb, indent, $"check {cbn}: {(cb.IsChecked ? "on" : "off")}");
                     own = new Target { Kind = "switch", Texts = { cbn }, Tap = () => cb.IsChecked = !cb.IsChecked };
                     break;
@@ -179,7 +180,7 @@ namespace Headless
                     break;
                 case View view when CommandOf(view) is ICommand command:
                     // A custom control with its own Command (drawn controls): tapping runs the command.
-                    var label2 = view.GetType().GetProperty("Text")?.GetValue(view) as string ?? view.AutomationId ?? view.StyleId ?? view.GetType().Name;
+                    var label2 = view.GetType().GetProperty("Text")?.GetValue(view) as string ?? SourceName(view.GetType().GetProperty("Icon")?.GetValue(view) as ImageSource) ?? view.AutomationId ?? view.StyleId ?? view.GetType().Name;
                     Line(sb, indent, $"[{label2}]");
                     var parameter = view.GetType().GetProperty("CommandParameter")?.GetValue(view);
                     own = new Target { Kind = "button", Texts = { label2 }, Tap = () => { if (command.CanExecute(parameter)) command.Execute(parameter); } };
@@ -217,10 +218,16 @@ namespace Headless
             }
         }
 
+        /// <summary>Typing goes into a focused field; the user then leaves it (Focused/Unfocused are raised).</summary>
+        static void Focus(VisualElement e, bool on) => ((IVisualElementController)e).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, on);
+
+        /// <summary>A switch or check box is named by the label written just before it, if any.</summary>
+        static string LabelBefore(List<Target> targets) => targets.Count > 0 && targets[^1].Kind == "label" ? targets[^1].Texts[0] : null;
+
         static string SourceName(ImageSource s) => s switch
         {
             FileImageSource f => f.File,
-            FontImageSource f => f.Glyph,
+            FontImageSource f => f.Glyph != null && f.Glyph.Any(c => c >= '\uE000' && c <= '\uF8FF') ? string.Concat(f.Glyph.Select(c => $"U+{(int)c:X4}")) : f.Glyph, // icon-font glyphs have no printable form
             _ => null
         };
 
@@ -268,8 +275,8 @@ namespace Headless
                 var template = items.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, items) : items.ItemTemplate;
                 var content = template?.CreateContent();
                 var view = content as View ?? (content as ViewCell)?.View ?? new Label { Text = item?.ToString() };
+                view.BindingContext = item; // the item first, as the platform's item holders do
                 view.Parent = items;
-                view.BindingContext = item;
                 views.Add(view);
             }
             realized.Items = source;

@@ -15,6 +15,7 @@ namespace Host
         static readonly TimeSpan Quiet = TimeSpan.FromMilliseconds(400), MaxWait = TimeSpan.FromSeconds(20);
 
         static MainLoop _main;
+        static string _copied;
 
         public static TryServers Servers { get; private set; }
 
@@ -84,6 +85,7 @@ namespace Host
                         Xamarin.Essentials.FilePicker.PickFilePath = argument;
                         message = "picked " + argument;
                         break;
+                    case "scan": message = _main.Invoke(() => Task.FromResult(TryReaders.Scan(PageText.CurrentRoot(), argument))).GetAwaiter().GetResult(); break;
                     case "theme": return Theme(argument) + Environment.NewLine;
                     case "controller": return Servers.Controllers(argument) + Environment.NewLine;
                     default: message = _main.Invoke(() => PageInput.Run(line)).GetAwaiter().GetResult(); break;
@@ -91,6 +93,7 @@ namespace Host
             }
             catch (Exception e) { message = "error: " + e.GetBaseException().Message; }
             _main.WaitIdle(Quiet, MaxWait);
+            if (Xamarin.Essentials.Clipboard.GetTextAsync().Result is var clip && clip != _copied) message += Environment.NewLine + "[clipboard] " + (_copied = clip);
             // Work the page shows as busy (a pass request, a sign-in) ends before the page is shown.
             for (var waited = 0; waited < 100 && Render().Contains("(busy)"); waited++) Thread.Sleep(100);
             return (message != null ? message + Environment.NewLine : "") + Render();

@@ -38,6 +38,7 @@ namespace Host
             _controllerPort = Door.Start(last != null ? int.Parse(last[1]) : 0);
             File.WriteAllText(saved, $"{Api.Port} {_controllerPort} {Convert.ToBase64String(granted.Key1)} {Convert.ToBase64String(granted.Key2)}");
             granted.Record.Port = denied.Record.Port = _controllerPort;
+            TryReaders.Start(Api.Store, folder);
             Console.WriteLine($"[servers] web API {Api.BaseUrl}; controller {Controller} on 127.0.0.1:{_controllerPort}; key files in {folder}");
         }
 
