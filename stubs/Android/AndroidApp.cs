@@ -6,27 +6,6 @@ using Android.Runtime;
 
 namespace Android.App
 {
-    [Register("android/app/Notification", DoNotGenerateAcw = true)]
-    public class Notification : Java.Lang.Object
-    {
-        public Notification() { }
-        protected Notification(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-    }
-
-    [Register("android/app/PendingIntent", DoNotGenerateAcw = true)]
-    public sealed class PendingIntent : Java.Lang.Object
-    {
-        internal PendingIntent(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-    }
-
-    [Register("android/app/Service", DoNotGenerateAcw = true)]
-    public abstract class Service : Context
-    {
-        protected Service() { }
-        protected Service(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-        [Register("onBind", "(Landroid/content/Intent;)Landroid/os/IBinder;", "")]
-        public abstract IBinder OnBind(Intent intent);
-    }
 }
 
 namespace Android.App.Job

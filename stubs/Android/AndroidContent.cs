@@ -5,23 +5,9 @@ using Android.Runtime;
 
 namespace Android.Content
 {
-    [Register("android/content/Context", DoNotGenerateAcw = true)]
-    public abstract class Context : Java.Lang.Object
-    {
-        protected Context() { }
-        protected Context(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-    }
-
     internal sealed class ContextInvoker : Context
     {
         public ContextInvoker(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-    }
-
-    [Register("android/content/Intent", DoNotGenerateAcw = true)]
-    public class Intent : Java.Lang.Object
-    {
-        public Intent() { }
-        protected Intent(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 
     [Register("android/content/ComponentName", DoNotGenerateAcw = true)]

@@ -5,13 +5,6 @@ using Java.Interop;
 
 namespace Android.OS
 {
-    [Register("android/os/Bundle", DoNotGenerateAcw = true)]
-    public sealed class Bundle : Java.Lang.Object
-    {
-        public Bundle() { }
-        internal Bundle(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-    }
-
     [Register("android/os/Parcel", DoNotGenerateAcw = true)]
     public sealed class Parcel : Java.Lang.Object
     {

@@ -190,6 +190,12 @@ namespace Android.Runtime
         }
         public static IntPtr ToLocalJniHandle(IList<T> items) => items == null ? IntPtr.Zero : JavaSide.NewHandle(items);
     }
+
+    /// <summary>Resource ids are fixed at build time here; there is nothing to update.</summary>
+    public static class ResourceIdManager
+    {
+        public static void UpdateIdValues() { }
+    }
 }
 
 // JNI marshal delegate types the generated callbacks are typed with (jnienv, this/class, arguments).

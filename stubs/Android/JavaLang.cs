@@ -188,13 +188,28 @@ namespace Java.Lang
         internal Class(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
         public Class(string name) { Name = name; }
         public string Name { get; }
+        public Type Type { get; private set; }
+        public static Class FromType(Type type) => new Class(type.FullName) { Type = type };
     }
+
+    public class IllegalStateException : RuntimeException { public IllegalStateException() { } public IllegalStateException(string message) : base(message) { } }
+    public class IllegalArgumentException : RuntimeException { public IllegalArgumentException() { } public IllegalArgumentException(string message) : base(message) { } }
+    public class SecurityException : RuntimeException { public SecurityException() { } public SecurityException(string message) : base(message) { } }
 }
 
 namespace Java.IO
 {
     [Register("java/io/Serializable", "", "")]
     public interface ISerializable : IJavaObject { }
+
+    public class File : Java.Lang.Object
+    {
+        public File(string path) { AbsolutePath = System.IO.Path.GetFullPath(path); }
+        public string AbsolutePath { get; }
+    }
+
+    public class IOException : Java.Lang.Exception { public IOException() { } public IOException(string message) : base(message) { } }
+    public class FileNotFoundException : IOException { public FileNotFoundException() { } public FileNotFoundException(string message) : base(message) { } }
 }
 
 namespace Java.Util.Concurrent

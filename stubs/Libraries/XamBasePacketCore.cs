@@ -22,10 +22,12 @@ namespace XamBasePacket.Bases
         bool _isBusy;
         string _title;
         string _lastError;
+        string _errorText;
 
         public bool IsBusy { get => _isBusy; set => SetProperty(ref _isBusy, value); }
         public string Title { get => _title; set => SetProperty(ref _title, value); }
         public string LastError { get => _lastError; protected set => SetProperty(ref _lastError, value); }
+        public string ErrorText { get => _errorText; set => SetProperty(ref _errorText, value); }
 
         public virtual void ShowLoader() => IsBusy = true;
         public virtual void HideLoader() => IsBusy = false;

@@ -21,7 +21,6 @@ using QuadeMex.Models.Beacons;
 using QuadeMex.Resources;
 using QuadeMex.Services;
 using Xamarin.Essentials;
-using XamBasePacket.Constants;
 using XamBasePacket.Services.Storage;
 using Class = Java.Lang.Class;
 using Exception = System.Exception;

@@ -8,7 +8,6 @@ using Android.OS;
 using AutoMapper;
 using CommonServiceLocator;
 using ControllerSubModule.Device;
-using ControllerSubModule.Interfaces;
 using ControllerSubModule.Logger;
 using ControllerSubModule.Models;
 using ControllerSubModule.WebApi;

@@ -38,14 +38,6 @@ namespace QuadeMex.ViewModels.Popups
             set => SetProperty(ref _entryText, value);
         }
 
-        private string _errorText;
-
-        public string ErrorText
-        {
-            get => _errorText;
-            set => SetProperty(ref _errorText, value);
-        }
-
         private string _entryPlaceholder;
 
         public string EntryPlaceholder
