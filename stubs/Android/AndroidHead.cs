@@ -30,8 +30,6 @@ namespace Android.App
 
         public static List<Activity> Activities { get; } = new List<Activity>();
         public static Activity Current => Activities.LastOrDefault(a => !a.IsFinishing);
-        public static event Action<string> Log;
-        internal static void Write(string text) => Log?.Invoke(text);
 
         /// <summary>Creates the activity the intent names and runs OnCreate, OnStart and OnResume, on the main thread.</summary>
         public static Activity StartActivity(Intent intent)
@@ -84,10 +82,20 @@ namespace Android.App
             foreach (var receiver in targets) receiver.OnReceive(context, intent);
         }
 
+        // Runs on the main thread; an exception there ends the app on a phone: here it is written out and rethrown.
         static void OnMain(Action action)
         {
-            if (MainThread == null || SynchronizationContext.Current == MainThread) action();
-            else MainThread.Send(_ => action(), null);
+            void Run()
+            {
+                try { action(); }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine("[android] FATAL EXCEPTION: main " + e);
+                    throw;
+                }
+            }
+            if (MainThread == null || SynchronizationContext.Current == MainThread) Run();
+            else MainThread.Send(_ => Run(), null);
         }
     }
 
@@ -331,6 +339,7 @@ namespace Android.Content
         public Intent SetData(Net.Uri data) { Data = data; return this; }
         public Intent PutExtra(string name, int value) => Put(name, value);
         public Intent PutExtra(string name, string value) => Put(name, value);
+        public Intent PutExtra(string name, int[] value) => Put(name, value);
         public Intent PutExtra(string name, IParcelable value) => Put(name, value);
         public Java.Lang.Object GetParcelableExtra(string name) => Extras?.Get(name) as Java.Lang.Object;
 

@@ -34,10 +34,13 @@ namespace Headless
 
         public static List<Target> Targets { get; private set; } = new List<Target>();
 
+        /// <summary>Set by a host: the page another screen (an activity of its own) shows, or null for the app's.</summary>
+        public static Func<Page> Screen { get; set; }
+
         /// <summary>The page the user sees: main page, modal on top, through navigation and tabbed pages.</summary>
         public static Page CurrentRoot()
         {
-            var main = Application.Current?.MainPage;
+            var main = Screen?.Invoke() ?? Application.Current?.MainPage;
             if (main == null) return null;
             return main.Navigation.ModalStack.LastOrDefault() ?? main;
         }

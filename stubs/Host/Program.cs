@@ -6,6 +6,9 @@ using System.Threading;
 using System.Threading.Tasks;
 using Headless;
 using QuadeMex.Effects;
+using AndroidSystem = Android.App.AndroidSystem;
+using Android.Content;
+using QuadeMex.Droid;
 using Xamarin.Forms;
 
 namespace Host
@@ -43,29 +46,24 @@ namespace Host
             return 0;
         }
 
-        /// <summary>Starts the servers and the app and waits until the first page after the splash shows.</summary>
+        /// <summary>Starts the servers, then the app as Android does: the launcher activity (SplashActivity) starts
+        /// MainActivity, whose OnCreate runs Forms.Init and LoadApplication; waits until the first page after the splash.</summary>
         public static void Start()
         {
             HeadlessForms.Init();
-            // As MainActivity.CreateLogger does: the Serilog logger writing the log files under the app data folder.
-            Serilog.Log.Logger = ControllerSubModule.Logger.LoggerProvider.GetLoggerConfiguration(QuadeMex.Constants.Constants.AppEnvironment.ToString())
-                .Enrich.WithProperty("Platform", "Host").CreateLogger();
-            ControllerSubModule.Logger.MacsLogger.CategoryName = "SelteZo";
+            _main = HeadlessForms.Main;
+            AndroidSystem.MainThread = _main;
             Servers = new TryServers();
             Servers.Start(System.IO.Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, "try"));
-            _main = HeadlessForms.Main;
             TaskScheduler.UnobservedTaskException += (s, e) => Console.Error.WriteLine("[unobserved] " + e.Exception.GetBaseException());
             Xamarin.Essentials.Browser.Opened += uri => Console.WriteLine("[browser] opens " + uri);
             Xamarin.Essentials.Share.Requested += r => Console.WriteLine($"[share] {r.Title}: " + (r is Xamarin.Essentials.ShareFileRequest f ? Shared(f.File.FullPath) : ((Xamarin.Essentials.ShareTextRequest)r).Text));
             PageText.LongPressProperties.Add((ButtonOptions.LongPressCommandProperty, ButtonOptions.LongPressCommandParamsProperty));
 
-            // As the Android head does: create the App, make it current, then start it.
-            _main.Invoke(() =>
-            {
-                var app = new QuadeMex.App(new HostInitializer());
-                Application.Current = app;
-                app.SendStart();
-            }).GetAwaiter().GetResult();
+            Beacons.BeaconRadio.Install();
+            AndroidCommands.Init();
+            AndroidSystem.StartActivity(new Intent(AndroidSystem.App, typeof(SplashActivity)));
+            for (var waited = 0; waited < 150 && !(AndroidSystem.Current is MainActivity && Application.Current?.MainPage != null); waited++) Thread.Sleep(100);
             _main.WaitIdle(Quiet, MaxWait);
             for (var waited = 0; waited < 100 && Render().Contains("(SplashPage)"); waited++) Thread.Sleep(200);
             _main.WaitIdle(Quiet, MaxWait);
@@ -81,6 +79,18 @@ namespace Host
             {
                 switch (words[0])
                 {
+                    case "widget": message = AndroidCommands.Widget(argument); break;
+                    case "beacon": message = AndroidCommands.Beacon(argument); break;
+                    case "screen": message = AndroidCommands.Screen(argument); break;
+                    case "open":
+                        // As Android does when a file is opened with the app: an ActionView intent to the running MainActivity.
+                        AndroidSystem.NewIntent(AndroidSystem.Current, new Intent(Intent.ActionView).SetData(Android.Net.Uri.Parse("file://" + System.IO.Path.GetFullPath(argument))));
+                        message = "opened " + argument;
+                        break;
+                    case "back" when Dialogs.Pending.Count == 0:
+                        AndroidSystem.BackPressed(AndroidSystem.Current);
+                        message = null;
+                        break;
                     case "pick":
                         Xamarin.Essentials.FilePicker.PickFilePath = argument;
                         message = "picked " + argument;
