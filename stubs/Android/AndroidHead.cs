@@ -290,11 +290,19 @@ namespace Android.Content
         public bool BindService(Intent service, IServiceConnection conn, [GeneratedEnum] Bind flags)
         {
             var running = AndroidSystem.StartService(service);
+            lock (Bound) Bound.Add(conn);
             conn.OnServiceConnected(null, running.OnBind(service));
             return true;
         }
 
-        public void UnbindService(IServiceConnection conn) => conn.OnServiceDisconnected(null);
+        /// <summary>As on Android: unbinding calls nothing back, and a connection never bound is refused.</summary>
+        public void UnbindService(IServiceConnection conn)
+        {
+            lock (Bound)
+                if (!Bound.Remove(conn)) throw new Java.Lang.IllegalArgumentException("Service not registered: " + conn);
+        }
+
+        static readonly List<IServiceConnection> Bound = new List<IServiceConnection>();
 
         public object GetSystemService(string name) => name switch
         {

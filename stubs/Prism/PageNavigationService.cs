@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Prism.Behaviors;
 using Prism.Common;
@@ -19,6 +20,24 @@ namespace Prism.Navigation
             BindableProperty.CreateAttached("NavigationService", typeof(INavigationService), typeof(PageNavigationService), null);
 
         [ThreadStatic] static INavigationService _creating;
+        static int _popping;
+
+        // The device's back button pops a navigation page without the service; as Prism does, the pages hear of it.
+        static void OnSystemPopped(object sender, NavigationEventArgs e)
+        {
+            if (Volatile.Read(ref _popping) > 0) return;
+            var p = new NavigationParameters();
+            Each<INavigatedAware>(PageUtilities.Chain(e.Page), a => a.OnNavigatedFrom(p));
+            Each<INavigatedAware>(PageUtilities.Chain(((NavigationPage)sender).CurrentPage), a => a.OnNavigatedTo(p));
+            PageUtilities.DestroyPage(e.Page);
+        }
+
+        static async Task Popping(Func<Task> pop)
+        {
+            Interlocked.Increment(ref _popping);
+            try { await pop(); }
+            finally { Interlocked.Decrement(ref _popping); }
+        }
 
         protected readonly IContainerProvider Container;
         protected readonly IApplicationProvider ApplicationProvider;
@@ -107,7 +126,7 @@ namespace Prism.Navigation
                 {
                     segments.Dequeue();
                     var (pop, gone) = PlanPop(leaving, useModal, false);
-                    await pop();
+                    await Popping(pop);
                     PageUtilities.DestroyPage(gone);
                     leaving = PageUtilities.GetLeaf(TopPage);
                 }
@@ -159,6 +178,7 @@ namespace Prism.Navigation
             }
             finally { _creating = previous; }
             PageBehaviorFactory?.ApplyPageBehaviors(page);
+            if (page is NavigationPage navigationPage) navigationPage.Popped += OnSystemPopped;
             created.Add((page, parameters));
 
             PageUtilities.Invoke<IInitialize>(page, i => i.Initialize(parameters));
@@ -215,7 +235,7 @@ namespace Prism.Navigation
             if (!await CanNavigate(page, parameters)) throw new NavigationException("Navigation was cancelled by the page being left");
             var p = Merge(null, parameters);
             Each<INavigatedAware>(PageUtilities.Chain(removed), a => a.OnNavigatedFrom(p));
-            await pop();
+            await Popping(pop);
             Each<INavigatedAware>(PageUtilities.Chain(TopPage), a => a.OnNavigatedTo(p));
             PageUtilities.DestroyPage(removed);
         }
@@ -228,7 +248,7 @@ namespace Prism.Navigation
             var removed = nav.Navigation.NavigationStack.Skip(1).Reverse().ToList();
             var p = Merge(null, parameters);
             Each<INavigatedAware>(PageUtilities.Chain(nav.CurrentPage), a => a.OnNavigatedFrom(p));
-            await nav.PopToRootAsync(false);
+            await Popping(() => nav.PopToRootAsync(false));
             Each<INavigatedAware>(PageUtilities.Chain(nav.CurrentPage), a => a.OnNavigatedTo(p));
             removed.ForEach(PageUtilities.DestroyPage);
         }
