@@ -29,7 +29,7 @@ namespace Host
             Api = new ApiServer(port: last != null ? int.Parse(last[0]) : 0);
             Api.Start();
             HttpClientProvider.HostRedirects["airkeys.example"] = new Uri(Api.BaseUrl);
-            var doors = new[] { new ControlPointDto { Serial = 3001, Name = "Entrance" }, new ControlPointDto { Serial = 3002, Name = "Office" } };
+            var doors = new[] { new ControlPointDto { Serial = 3001, Name = "Entrance", AlarmLocation = 1 }, new ControlPointDto { Serial = 3002, Name = "Office" } };
             var granted = Make(folder, "granted.vke", "Staff", 1001, doors);
             var denied = Make(folder, "denied.vke", "Visitor", 1002, doors);
             Door = new ControllerSimulator(Controller, granted.Key1, granted.Key2) { Log = m => Console.WriteLine("[controller] " + m) };

@@ -265,7 +265,8 @@ namespace Xamarin.Essentials
         public static TimeSpan? LastDuration { get; private set; }
         public static void Vibrate() => Vibrate(TimeSpan.FromMilliseconds(500));
         public static void Vibrate(double duration) => Vibrate(TimeSpan.FromMilliseconds(duration));
-        public static void Vibrate(TimeSpan duration) => LastDuration = duration;
+        public static event Action<TimeSpan> Vibrating;
+        public static void Vibrate(TimeSpan duration) { LastDuration = duration; Vibrating?.Invoke(duration); }
     }
 
     public class FeatureNotSupportedException : NotSupportedException

@@ -17,6 +17,7 @@ namespace Plugin.SimpleAudioPlayer
     {
         private byte[] _loaded;
         public List<byte[]> Played { get; } = new List<byte[]>();
+        public static event Action<int> Playing;
 
         public bool Load(Stream audioStream)
         {
@@ -31,6 +32,7 @@ namespace Plugin.SimpleAudioPlayer
         {
             if (_loaded == null) return;
             lock (Played) Played.Add(_loaded);
+            Playing?.Invoke(_loaded.Length);
         }
     }
 
