@@ -70,12 +70,25 @@ namespace Headless
                 dialog.Render(sb, targets);
             }
             Targets = targets;
+            Appear();
             return sb.ToString();
+        }
+
+        static HashSet<Page> _shown = new HashSet<Page>(), _showing = new HashSet<Page>();
+
+        // As a renderer does: pages that left the screen disappear, pages that came on it appear.
+        static void Appear()
+        {
+            foreach (var page in _shown.Where(p => !_showing.Contains(p)).ToList()) page.SendDisappearing();
+            foreach (var page in _showing) page.SendAppearing();
+            (_shown, _showing) = (_showing, _shown);
+            _showing.Clear();
         }
 
         static void RenderPage(Page page, StringBuilder sb, List<Target> targets, int depth)
         {
             page.IsPlatformEnabled = true; // shown, as a renderer would: alerts asked for before now come up
+            if (!(page is Rg.Plugins.Popup.Pages.PopupPage)) _showing.Add(page);
             switch (page)
             {
                 case NavigationPage nav:

@@ -58,6 +58,7 @@ namespace Host
             TaskScheduler.UnobservedTaskException += (s, e) => Console.Error.WriteLine("[unobserved] " + e.Exception.GetBaseException());
             Xamarin.Essentials.Browser.Opened += uri => Console.WriteLine("[browser] opens " + uri);
             Xamarin.Essentials.Share.Requested += r => Console.WriteLine($"[share] {r.Title}: " + (r is Xamarin.Essentials.ShareFileRequest f ? Shared(f.File.FullPath) : ((Xamarin.Essentials.ShareTextRequest)r).Text));
+            Xamarin.CommunityToolkit.Helpers.ToastLog.ToastShown += (_, o) => Console.WriteLine("[toast] " + o.MessageOptions?.Message);
             Xamarin.Essentials.Vibration.Vibrating += d => Console.WriteLine($"[vibrate] {d.TotalMilliseconds} ms");
             Plugin.SimpleAudioPlayer.RecordingAudioPlayer.Playing += n => Console.WriteLine($"[sound] {n} bytes played");
             Android.Media.AudioManager.Played += e => Console.WriteLine($"[sound] {e}");

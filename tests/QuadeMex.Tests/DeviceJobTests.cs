@@ -11,7 +11,7 @@ namespace QuadeMex.Tests
     public class DeviceJobTests
     {
         [Fact]
-        public void Scanned_air_key_initializes_a_reader_opens_it_by_tap_and_by_beacon_and_is_deleted()
+        public void Scanned_air_key_initializes_a_reader_opens_it_by_tap_and_by_beacon_is_renamed_and_deleted()
         {
             StartedApp.Step("tap AirKey");
             StartedApp.Step("tap ic_plus", "AddAirKeyPage");
@@ -40,8 +40,13 @@ namespace QuadeMex.Tests
             Assert.Contains("1 listener", heard);
             Assert.Matches(@"Success\s*Distance", StartedApp.Step("tap ic_settings", @"Success\s*Distance"));
 
+            Assert.Contains("[clipboard] 123,45679", StartedApp.Step("tap ⎘#2"));
+            StartedApp.Step("type Air key placeholder Side key");
+            Assert.Contains("Side key", StartedApp.Step("back", @"AirKeysPage[\s\S]*Side key"));
+
+            StartedApp.Step("tap ic_settings", "AirKeyControlPage");
             StartedApp.Step("tap 🗑", "InfoActionPopup");
-            Assert.DoesNotContain("Garage key", StartedApp.Step("tap Ok", "AirKeysPage(?![\\s\\S]*Garage key)"));
+            Assert.DoesNotContain("Side key", StartedApp.Step("tap Ok", "AirKeysPage(?![\\s\\S]*Side key)"));
         }
 
         [Fact]
