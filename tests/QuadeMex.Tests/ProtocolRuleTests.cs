@@ -24,7 +24,7 @@ namespace QuadeMex.Tests
     public class ProtocolRuleTests
     {
         [Fact]
-        public void Control_point_view_takes_its_dates_from_its_key_and_gives_back_the_key_id()
+        public void Key_and_control_point_views_keep_the_key_dates_and_give_back_the_key_id()
         {
             var mapper = new AutoMapper.MapperConfiguration(c => c.AddProfile<QuadeMexProfile>()).CreateMapper();
             var key = new KeyMetadata { Id = 5, DateIssued = new DateTime(2024, 1, 2), ValidDue = new DateTime(2025, 3, 4) };
@@ -34,6 +34,8 @@ namespace QuadeMex.Tests
 
             Assert.Equal((key.DateIssued, key.ValidDue, key), (vm.IssuedDate, vm.ValidDate, vm.KeyMetadata));
             Assert.Equal(5, back.KeyMetadataId);
+            // A renewed key is saved from its view: its issue date must survive the round trip.
+            Assert.Equal(key.DateIssued, mapper.Map<KeyMetadata>(mapper.Map<KeyVm>(key)).DateIssued);
         }
     }
 

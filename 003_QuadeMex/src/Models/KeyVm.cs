@@ -39,6 +39,8 @@ namespace QuadeMex.Models
 
         public DateTime ValidDue { get; set; }
 
+        public DateTime DateIssued { get; set; }
+
         public byte[] Key { get; set; }
 
         public ICollection<ControlPointVm> ControlPoints { get; set; }
