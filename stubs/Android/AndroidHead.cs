@@ -51,6 +51,9 @@ namespace Android.App
 
         public static void BackPressed(Activity activity) => OnMain(activity.OnBackPressed);
 
+        /// <summary>The device's configuration changed (e.g. its dark mode): the activity hears of it.</summary>
+        public static void ConfigurationChanged(Activity activity) => OnMain(() => activity.OnConfigurationChanged(new Configuration()));
+
         public static Service StartService(Intent intent)
         {
             if (!RunningServices.TryGetValue(intent.ComponentType, out var service))
@@ -234,26 +237,19 @@ namespace Android.App
     public sealed class PendingIntent : Java.Lang.Object
     {
         internal PendingIntent(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-        PendingIntent(Context context, Intent intent, string kind) { Context = context; Intent = intent; Kind = kind; }
-
-        public Context Context { get; }
+        PendingIntent(Intent intent, string kind) { Intent = intent; Kind = kind; }
         public Intent Intent { get; }
         public string Kind { get; }
 
-        public static PendingIntent GetService(Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags) => new PendingIntent(context, intent, "service");
-        public static PendingIntent GetForegroundService(Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags) => new PendingIntent(context, intent, "service");
-        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags) => new PendingIntent(context, intent, "activity");
-        public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags) => new PendingIntent(context, intent, "broadcast");
+        public static PendingIntent GetService(Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags) => new PendingIntent(intent, "service");
+        public static PendingIntent GetForegroundService(Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags) => new PendingIntent(intent, "service");
+        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags) => new PendingIntent(intent, "activity");
 
         /// <summary>What the system does when the pending intent fires (e.g. a widget button is pressed).</summary>
         public void Send()
         {
-            switch (Kind)
-            {
-                case "service": AndroidSystem.StartService(Intent); break;
-                case "activity": AndroidSystem.StartActivity(Intent); break;
-                default: AndroidSystem.SendBroadcast(Context, Intent); break;
-            }
+            if (Kind == "service") AndroidSystem.StartService(Intent);
+            else AndroidSystem.StartActivity(Intent);
         }
     }
 }
@@ -479,7 +475,6 @@ namespace Android.Net
         readonly string _text;
         Uri(string text) { _text = text; }
         public static Uri Parse(string uriString) => uriString == null ? null : new Uri(uriString);
-        public static Uri FromFile(Java.IO.File file) => new Uri("file://" + file.AbsolutePath);
         public override string ToString() => _text;
         public int DescribeContents() => 0;
         public void WriteToParcel(Parcel dest, ParcelableWriteFlags flags) { }

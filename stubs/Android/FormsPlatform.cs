@@ -143,8 +143,6 @@ namespace AndroidX.Core.App
 {
     public static class NotificationCompat
     {
-        public const int PriorityLow = -1, PriorityDefault = 0;
-
         public class Builder
         {
             readonly Notification _n = new Notification();
@@ -154,7 +152,6 @@ namespace AndroidX.Core.App
             public Builder SetSmallIcon(int icon) { _n.SmallIcon = icon; return this; }
             public Builder SetContentIntent(PendingIntent intent) { _n.ContentIntent = intent; return this; }
             public Builder SetOngoing(bool ongoing) { _n.Ongoing = ongoing; return this; }
-            public Builder SetPriority(int priority) => this;
             public Notification Build() => _n;
         }
     }

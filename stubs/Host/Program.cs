@@ -118,11 +118,16 @@ namespace Host
         {
             if (!Enum.TryParse(theme, true, out Xamarin.Essentials.AppTheme t)) return "theme dark|light";
             Xamarin.Essentials.AppInfo.RequestedTheme = t;
-            return _main.Invoke(() => { QuadeMex.App.ApplyTheme(); return Task.FromResult("[theme] " + string.Join(", ", Application.Current.Resources.MergedDictionaries.Select(d => d.GetType().Name))); }).GetAwaiter().GetResult();
+            AndroidSystem.ConfigurationChanged(AndroidSystem.Current);
+            return _main.Invoke(() => Task.FromResult("[theme] " + string.Join(", ", Application.Current.Resources.MergedDictionaries.Select(d => d.GetType().Name)))).GetAwaiter().GetResult();
         }
 
-        static string Shared(string path) => path == null ? "(no file)" : path.EndsWith(".zip")
-            ? path + " [" + string.Join(", ", System.IO.Compression.ZipFile.OpenRead(path).Entries.Select(e => $"{e.FullName} {e.Length} bytes")) + "]" : path;
+        static string Shared(string path)
+        {
+            if (path == null || !path.EndsWith(".zip")) return path ?? "(no file)";
+            using var zip = System.IO.Compression.ZipFile.OpenRead(path);
+            return path + " [" + string.Join(", ", zip.Entries.Select(e => $"{e.FullName} {e.Length} bytes")) + "]";
+        }
 
         public static string Render() => _main.Invoke(() => Task.FromResult(PageText.Render())).GetAwaiter().GetResult();
     }

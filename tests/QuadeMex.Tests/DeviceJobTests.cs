@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Android.App;
 using Android.Appwidget;
 using QuadeMex.Droid;
@@ -59,8 +60,7 @@ namespace QuadeMex.Tests
             StartedApp.Step("widget add", @"ConfigureWidgetPage[\s\S]*Entrance");
             StartedApp.Step("tap Entrance", "ViKeysPage");
             var widgets = AppWidgetManager.GetInstance(AndroidSystem.App);
-            var id = 0;
-            foreach (var widget in widgets.Views.Keys) id = System.Math.Max(id, widget);
+            var id = widgets.Views.Keys.Max();
             Assert.Equal("Entrance", widgets.Views[id].Texts[Resource.Id.widgetHeader]);
 
             StartedApp.Step("widget press " + id);
