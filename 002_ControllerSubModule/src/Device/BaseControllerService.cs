@@ -110,6 +110,11 @@ namespace ControllerSubModule.Device
                 packet[10]
             };
 
+            if (BitConverter.IsLittleEndian)
+            {
+                Array.Reverse(recipientBytes);
+            }
+
             var recipientNumber = BitConverter.ToUInt32(recipientBytes, 0);
 
             return (senderNumber, recipientNumber);
@@ -154,6 +159,10 @@ namespace ControllerSubModule.Device
                 sendDataBuffer = additionalPacketData;
 
                 SetData(ref packetToSend, sendDataBuffer, left: Convert.ToByte('\0'));
+            }
+            else
+            {
+                throw new ArgumentException("String data exceeds packet data length", nameof(dataToSend));
             }
 
 
