@@ -64,7 +64,7 @@ namespace ControllerSubModule.Device
 
         public override string ToString()
         {
-            return $"HOST: {HostName.Mask(0, HostName.Length - 3, '*')}:{Port};SENDER:{Sender};RECIPIENT:{Recipient};485:{Protocol485};485RECIPIENT:{Protocol485Recipient}";
+            return $"HOST: {HostName?.Mask(0, HostName.Length - 3, '*')}:{Port};SENDER:{Sender};RECIPIENT:{Recipient};485:{Protocol485};485RECIPIENT:{Protocol485Recipient}";
         }
     }
     
