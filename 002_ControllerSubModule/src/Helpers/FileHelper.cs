@@ -78,8 +78,14 @@ namespace ControllerSubModule.Helpers
         public static void CopyFile(string sourceFilePath,
                                     string destinationFilePath)
         {
-            byte[]? bytes = File.ReadAllBytes(
-                                              sourceFilePath);
+            byte[]? bytes;
+            using (FileStream? sourceStream = File.Open(sourceFilePath, FileMode.Open,
+                                                        FileAccess.Read, FileShare.ReadWrite))
+            using (var memoryStream = new MemoryStream())
+            {
+                sourceStream.CopyTo(memoryStream);
+                bytes = memoryStream.ToArray();
+            }
 
             File.WriteAllBytes(destinationFilePath, bytes);
         }
