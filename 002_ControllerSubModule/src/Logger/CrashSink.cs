@@ -38,13 +38,21 @@ namespace ControllerSubModule.Logger
 				{"message", logEvent.RenderMessage()}
 			};
 
+			if (Properties != null)
+			{
+				foreach (var extra in Properties)
+				{
+					properties[extra.Key] = extra.Value;
+				}
+			}
+
 			foreach (var prop in logEvent.Properties)
 			{
 				using (var stringWriter = new StringWriter())
 				{
 					prop.Value.Render(stringWriter);
 					var renderedValue = stringWriter.ToString();
-					properties.Add(prop.Key, renderedValue);
+					properties[prop.Key] = renderedValue;
 				}
 			}
 
