@@ -234,7 +234,14 @@ namespace ControllerSubModule.Logger
             string zipTempPath = Path.Combine(Xamarin.Essentials.FileSystem.CacheDirectory,
                                               $"{DateTime.Now:ddMMyyyy_hh_mm}.zip");
 
-            if (!await FileHelper.QuickZip(PrepareLogFiles(logger)
+            IEnumerable<(string sourcePath, string destinationPath)> preparedLogFiles = PrepareLogFiles(logger);
+            if (preparedLogFiles == null)
+            {
+                logger.Verbose("Logs zip failed");
+                return null;
+            }
+
+            if (!await FileHelper.QuickZip(preparedLogFiles
                                                .Select(d => d.sourcePath)
                                                .ToArray(),
                                            zipTempPath,
@@ -483,7 +490,8 @@ namespace ControllerSubModule.Logger
             string zipTempPath = Path.Combine(Xamarin.Essentials.FileSystem.CacheDirectory,
                                               $"{DateTime.Now:ddMMyyyy_hh_mm}.zip");
 
-            List<string> filesToZip = PrepareLogFiles(logger)
+            List<string> filesToZip = (PrepareLogFiles(logger)
+                                       ?? Enumerable.Empty<(string sourcePath, string destinationPath)>())
                                      .Select(d => d.sourcePath)
                                      .ToList();
 
