@@ -95,7 +95,8 @@ namespace QuadeMex.Controls
                     if (!(bindableObject is ShadowView shadowView)) return;
                     if (oldValue is View oldView && shadowView.Children.Contains(oldView)) 
                         shadowView.Children.Remove(oldView);
-                    shadowView.Children.Add((View)newValue);
+                    if (newValue is View newView)
+                        shadowView.Children.Add(newView);
                 });
 
         public static readonly BindableProperty DxProperty =
@@ -162,6 +163,7 @@ namespace QuadeMex.Controls
 
             SKColor buttonBackgroundColor = ButtonBackgroundColor.ToSKColor();
 
+            using (shadow)
             using (var canvasPaint = new SKPaint
             {
                 Style = SKPaintStyle.Fill,
