@@ -31,6 +31,9 @@ namespace QuadeMex.Data
         {
             base.OnConfiguring(optionsBuilder);
 
+            if (_sqlProvider == null)
+                return;
+
             var connection = _sqlProvider.GetConnection();
 
             optionsBuilder.UseSqlite(connection);
