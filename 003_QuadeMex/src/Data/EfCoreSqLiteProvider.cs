@@ -20,6 +20,9 @@ namespace QuadeMex.Data
 
             connection = CreateConnection();
 
+            AsyncConnection?.Close();
+            AsyncConnection?.Dispose();
+
             return AsyncConnection = connection;
         }
 
