@@ -14,6 +14,7 @@ namespace QuadeMex.Models
         private bool _isShown;
         private DelegateCommand _closeCommand;
         private Queue<(string text, TimeSpan duration)> _messagesQueue = new Queue<(string text, TimeSpan duration)>();
+        private int _showId;
 
         public Exception Error { get; set; }
 
@@ -33,10 +34,11 @@ namespace QuadeMex.Models
         {
             if (string.IsNullOrEmpty(error)) error = ErrorResource.AccessRightsViolation;
             duration ??= TimeSpan.FromMilliseconds(2000);
+            var showId = ++_showId;
             ErrorMessage = error;
             MainThread.BeginInvokeOnMainThread(() => IsShown = true);
             await Task.Delay((TimeSpan) duration);
-            if (!IsShown) return;
+            if (!IsShown || showId != _showId) return;
             MainThread.BeginInvokeOnMainThread(() => IsShown = false);
         }
 
