@@ -37,6 +37,11 @@ namespace QuadeMex.Repositories
                     listToAdd.Add(point);
                 }
             }
+
+            await using var context = _contextFactory.CreateSelteZoDbContext();
+            context.ControlPoints.AddRange(listToAdd);
+            context.ControlPoints.UpdateRange(points.Where(p => p.Id != 0));
+            await context.CommitAsync();
         }
 
         public async Task<int?> GetIdBySerial(int serialNumber)
