@@ -35,10 +35,10 @@ namespace QuadeMex.Repositories
 
                 await context.UsedHistoryRecords.AddAsync(data);
 
-                if (await context.UsedHistoryRecords.CountAsync() > 10)
+                if (await context.UsedHistoryRecords.CountAsync() >= 10)
                 {
                     var removeItems = await context.UsedHistoryRecords.Where(d => d.ControlPointId == controlPointId)
-                        .OrderByDescending(d => d.Date).Skip(10).ToListAsync();
+                        .OrderByDescending(d => d.Date).Skip(9).ToListAsync();
                     context.UsedHistoryRecords.RemoveRange(removeItems);
                 }
 
@@ -62,10 +62,10 @@ namespace QuadeMex.Repositories
 
                 await context.AirKeysUsedHistoryRecords.AddAsync(data);
 
-                if (await context.AirKeysUsedHistoryRecords.CountAsync() > 10)
+                if (await context.AirKeysUsedHistoryRecords.CountAsync() >= 10)
                 {
                     var removeItems = await context.AirKeysUsedHistoryRecords.Where(d => d.AirKeyId == airKeyId)
-                        .OrderByDescending(d => d.Date).Skip(10).ToListAsync();
+                        .OrderByDescending(d => d.Date).Skip(9).ToListAsync();
                     context.AirKeysUsedHistoryRecords.RemoveRange(removeItems);
                 }
 
