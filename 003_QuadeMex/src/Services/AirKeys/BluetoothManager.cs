@@ -650,7 +650,7 @@ namespace QuadeMex.Services.AirKeys
             if (beacon == null
                 || beacon.Distance > _appSettingsService.RangingOpenDistance
                 || _isConnecting
-                || _openedDevicesList.Contains(beacon.Serial))
+                || IsOpenedDevice(beacon.Serial))
             {
                 return;
             }
@@ -899,6 +899,10 @@ namespace QuadeMex.Services.AirKeys
             {
                 _logger.LogError($"{e.Message} - {e.Code}");
             }
+            catch (Exception e)
+            {
+                _logger.LogError(e, "Beacon handling failed");
+            }
             finally
             {
                 _isConnecting = false;
@@ -936,6 +940,14 @@ namespace QuadeMex.Services.AirKeys
             lock (_openedDevicesLocker)
             {
                 _openedDevicesList.Remove(ser);
+            }
+        }
+
+        private bool IsOpenedDevice(long ser)
+        {
+            lock (_openedDevicesLocker)
+            {
+                return _openedDevicesList.Contains(ser);
             }
         }
     }
