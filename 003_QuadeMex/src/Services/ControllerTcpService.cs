@@ -267,6 +267,7 @@ namespace QuadeMex.Services
 
         protected override async Task<T> ExecuteSingleCommand<T>(ControllerPacket packetData, Func<ITcpContext, Task<T>> func, TimeSpan? timeOut = null, bool packetTransfer = false, int packetTransferLength = 1, ControllerCommands? command = null, bool noDelay = false, LingerOption lingerOption = null, CancellationToken cancellationToken = default)
         {
+            var semaphoreAcquired = false;
             try
             {
                 if (string.IsNullOrWhiteSpace(packetData.HostName)) throw new ControllerException(ErrorResource.ControllerConnectionFailed);
@@ -274,12 +275,13 @@ namespace QuadeMex.Services
                 if (SemaphoreSlims.TryGetValue(packetData.HostName + "_" + packetData.Port + "_" + packetData.Recipient, out var semaphoreSlim))
                 {
                     await semaphoreSlim.WaitAsync(cancellationToken);
+                    semaphoreAcquired = true;
                 }
                 return await base.ExecuteSingleCommand(packetData, func, timeOut, packetTransfer, packetTransferLength, command, noDelay, lingerOption, cancellationToken);
             }
             finally
             {
-                if (SemaphoreSlims.TryGetValue(packetData.HostName + "_" + packetData.Port + "_" + packetData.Recipient, out var semaphoreSlim))
+                if (semaphoreAcquired && SemaphoreSlims.TryGetValue(packetData.HostName + "_" + packetData.Port + "_" + packetData.Recipient, out var semaphoreSlim))
                 {
                     semaphoreSlim.Release();
                 }
