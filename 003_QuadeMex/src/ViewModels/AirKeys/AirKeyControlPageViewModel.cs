@@ -260,6 +260,10 @@ namespace QuadeMex.ViewModels.AirKeys
 
                         await NavigationService.GoBackAsync();
                     }
+                    catch (Exception ex)
+                    {
+                        Log.LogError(ex, "Failed to delete key");
+                    }
                     finally
                     {
                         HideLoader();
