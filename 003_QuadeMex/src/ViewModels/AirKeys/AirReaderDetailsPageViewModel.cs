@@ -1,3 +1,4 @@
+using System;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Acr.UserDialogs;
@@ -165,10 +166,9 @@ namespace QuadeMex.ViewModels.AirKeys
 
         private async void SaveModes(OpenByMode sentFrom)
         {
-            if (IsBusy)
+            while (IsBusy)
             {
                 await WaitForIsBusy();
-                if (IsBusy) return;
             }
 
             try
@@ -244,6 +244,10 @@ namespace QuadeMex.ViewModels.AirKeys
 
                 _eventAggregator.GetEvent<AirReadersUpdateEvent>().Publish();
             }
+            catch (Exception e)
+            {
+                Log.LogError(e, "Failed to save reader modes");
+            }
             finally
             {
                 IsBusy = false;
@@ -269,6 +273,10 @@ namespace QuadeMex.ViewModels.AirKeys
 
                     _eventAggregator.GetEvent<AirReadersUpdateEvent>().Publish();
                     await NavigationService.GoBackAsync();
+                }
+                catch (Exception e)
+                {
+                    Log.LogError(e, "Failed to delete reader");
                 }
                 finally
                 {
