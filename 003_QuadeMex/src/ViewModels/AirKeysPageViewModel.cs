@@ -165,7 +165,7 @@ namespace QuadeMex.ViewModels
                 {
                     return;
                 }
-                _ = Task.Run(async () =>
+                await Task.Run(async () =>
                 {
                     await UpdateListData(SelectedKey, true);
                 });
