@@ -52,6 +52,7 @@ namespace QuadeMex.ViewModels
         protected virtual async ValueTask DisplayErrorAsync(Exception ex, string errorMessage = null,
             bool displayError = true)
         {
+            if (!displayError) return;
             if (MainThread.IsMainThread)
             {
                 await PageDialogService.DisplayAlertAsync(ErrorResource.Warning,
