@@ -99,7 +99,14 @@ namespace QuadeMex.ViewModels
                         }
                         catch (Exception e)
                         {
-                            File.Delete(Constants.Constants.DatabasePath);
+                            try
+                            {
+                                File.Delete(Constants.Constants.DatabasePath);
+                            }
+                            catch (Exception deleteError)
+                            {
+                                Log.Error(deleteError, "Clearing bad database failed");
+                            }
                             Log.Error(e, "Clearing bad database failed");
                         }
                     }
