@@ -272,7 +272,7 @@ namespace QuadeMex.ViewModels
                             else
                             {
                                 device.Schedules = _mapper.Map<List<ScheduleItemVm>>(response.Schedules);
-                                SaveToCache(SelectedKey, new List<ControlPointVm>()
+                                SaveToCache(SelectedKey, ControlPointsData?.ToList() ?? new List<ControlPointVm>()
                                     {
                                         device
                                     }
@@ -569,7 +569,7 @@ namespace QuadeMex.ViewModels
 
                         await context.CommitAsync();
 
-                        selectedKey.SubTitle = $"{selectedKey.ControlPoints.Count} {AppResource.Doors}";
+                        selectedKey.SubTitle = $"{keyMetadata.ControlPoints.Count} {AppResource.Doors}";
 
                         SaveToCache(selectedKey, _mapper.Map<List<ControlPointVm>>(keyMetadata.ControlPoints));
                     }
