@@ -136,7 +136,7 @@ namespace QuadeMex.Views.AirKeys
         private void AddCopyValueView(int row, string valuePath, WiegandType wiegandType)
         {
             var valueLabel = new Label { Style = (Style)StaticResource("ValueToDisplay") };
-            valueLabel.SetBinding(Label.TextProperty, new Binding(valuePath) { TargetNullValue = "2656115444545" });
+            valueLabel.SetBinding(Label.TextProperty, new Binding(valuePath));
 
             var copyButton = new ImageButton
             {
