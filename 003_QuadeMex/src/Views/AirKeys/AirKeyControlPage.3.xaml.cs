@@ -1,3 +1,4 @@
+using QuadeMex.Enums;
 using QuadeMex.ViewModels.AirKeys;
 using Xamarin.Forms;
 
@@ -33,16 +34,19 @@ namespace QuadeMex.Views.AirKeys
             serialLabel.SetBinding(Label.TextProperty, "Key.Serial");
             var copySerialButton = new Button();
             copySerialButton.SetBinding(Button.CommandProperty, nameof(AirKeyControlPageViewModel.CopyToClipboardCommand));
+            copySerialButton.CommandParameter = WiegandType.Serial;
 
             var wiegand26Label = new Label();
             wiegand26Label.SetBinding(Label.TextProperty, "Key.Wiegand26");
             var copyWiegand26Button = new Button();
             copyWiegand26Button.SetBinding(Button.CommandProperty, nameof(AirKeyControlPageViewModel.CopyToClipboardCommand));
+            copyWiegand26Button.CommandParameter = WiegandType.Wiegand26;
 
             var wiegand34Label = new Label();
             wiegand34Label.SetBinding(Label.TextProperty, "Key.Wiegand34");
             var copyWiegand34Button = new Button();
             copyWiegand34Button.SetBinding(Button.CommandProperty, nameof(AirKeyControlPageViewModel.CopyToClipboardCommand));
+            copyWiegand34Button.CommandParameter = WiegandType.Wiegand34;
 
             var historyView = new CollectionView();
             historyView.SetBinding(ItemsView.ItemsSourceProperty, nameof(AirKeyControlPageViewModel.History));
