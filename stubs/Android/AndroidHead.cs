@@ -62,7 +62,8 @@ namespace Android.App
                 RunningServices[intent.ComponentType] = service;
                 service.OnCreate();
             }
-            service.OnStartCommand(intent, 0, Interlocked.Increment(ref _startId));
+            service.LastStartId = Interlocked.Increment(ref _startId);
+            service.OnStartCommand(intent, 0, service.LastStartId);
             return service;
         }
 
@@ -197,6 +198,9 @@ namespace Android.App
         public void StartForeground(int id, Notification notification) { IsForeground = true; ForegroundNotification = notification; }
         public void StopForeground(bool removeNotification) => IsForeground = false;
         public void StopSelf() => AndroidSystem.StopService(GetType());
+        /// <summary>Stops the service only if startId is its most recent start, as Android does.</summary>
+        public void StopSelf(int startId) { if (startId == LastStartId) StopSelf(); }
+        internal int LastStartId;
     }
 
     [Register("android/app/Notification", DoNotGenerateAcw = true)]

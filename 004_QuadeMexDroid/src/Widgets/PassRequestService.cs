@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Threading.Tasks;
 using Acr.UserDialogs;
 using Android.App;
@@ -50,6 +51,16 @@ namespace QuadeMex.Droid.Widgets
         private ISimpleAudioService LocalAudioService =>
             _audioService ?? (_audioService = new SimpleAudioService());
         private ILoggerFactory _loggerFactory;
+        private int _activeRequests;
+        private int _lastStartId;
+
+        private void ReleaseRequest()
+        {
+            if (Interlocked.Decrement(ref _activeRequests) == 0)
+            {
+                StopSelf(Volatile.Read(ref _lastStartId));
+            }
+        }
 
         public override void OnCreate()
         {
@@ -82,15 +93,19 @@ namespace QuadeMex.Droid.Widgets
 
         public override StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId)
         {
-            int widgetId = intent.Extras.GetInt("appWidgetId", 0);
+            Interlocked.Increment(ref _activeRequests);
+            Volatile.Write(ref _lastStartId, startId);
+            int widgetId = intent?.Extras?.GetInt("appWidgetId", 0) ?? 0;
             if (widgetId == 0)
             {
-                base.OnStartCommand(intent, flags, startId);
+                ReleaseRequest();
+                return base.OnStartCommand(intent, flags, startId);
             }
             int controllerId = WidgetStorage.Instance.GetControllerId(widgetId);
             if (controllerId == 0)
             {
-                base.OnStartCommand(intent, flags, startId);
+                ReleaseRequest();
+                return base.OnStartCommand(intent, flags, startId);
             }
 
             Microsoft.AppCenter.Analytics.Analytics.TrackEvent("WidgetClicked");
@@ -100,7 +115,7 @@ namespace QuadeMex.Droid.Widgets
 
         private async Task PassRequest(int appWidgetId, int controllerId)
         {
-            string cpName = ControllerSubModule.Resources.ErrorResource.UnknownError;
+            string cpName = WidgetStorage.Instance.GetControllerName(appWidgetId);
             try
             {
                 ControllerButtonWidgetProvider.UpdateAppWidget(ApplicationContext,
@@ -230,7 +245,7 @@ namespace QuadeMex.Droid.Widgets
                 ControllerButtonWidgetProvider.UpdateAppWidget(ApplicationContext,
                     AppWidgetManager.GetInstance(ApplicationContext), appWidgetId, message: cpName,
                     ControllerButtonWidgetProvider.SelteZoWidgetState.Idle);
-                StopSelf();
+                ReleaseRequest();
             }
         }
 
