@@ -58,7 +58,19 @@ namespace QuadeMex.Droid.Widgets.Views
 
 
             _mapper = config.CreateMapper();
-            _ = Task.Run(() => InitializeAsync(null));
+            _ = Task.Run(async () =>
+            {
+                try
+                {
+                    await InitializeAsync(null);
+                }
+                catch (Exception e)
+                {
+                    if (AppCenter.Configured)
+                        Crashes.TrackError(e, new Dictionary<string, string>() { { nameof(ConfigureWidgetPageViewModel), "Widget data loading error" } });
+                    MainThread.BeginInvokeOnMainThread(() => DisplayError(e, e.Message ?? ErrorResource.UnknownError));
+                }
+            });
         }
 
         #endregion
