@@ -538,29 +538,36 @@ namespace QuadeMex.ViewModels.Settings
 			{
 				if (displayKey && value != null)
 				{
-					switch (value)
+					try
 					{
-						case KeyVm selteZo:
-							KeysItems.Remove(value);
-							_encryptionService.RemovePrivateKeys($"{selteZo.Id}_enKey");
-							await using (ISeltezoDbContext context = _contextFactory.CreateSelteZoDbContext())
-							{
-								context.KeysMetadata.Remove(_mapper.Map<KeyMetadata>(selteZo));
-								await context.CommitAsync();
-							}
+						switch (value)
+						{
+							case KeyVm selteZo:
+								KeysItems.Remove(value);
+								_encryptionService.RemovePrivateKeys($"{selteZo.Id}_enKey");
+								await using (ISeltezoDbContext context = _contextFactory.CreateSelteZoDbContext())
+								{
+									context.KeysMetadata.Remove(_mapper.Map<KeyMetadata>(selteZo));
+									await context.CommitAsync();
+								}
 
-							_eventAggregator.GetEvent<KeysUpdatedEvent>().Publish();
-							break;
+								_eventAggregator.GetEvent<KeysUpdatedEvent>().Publish();
+								break;
 
-						case AirKeyVm airKey:
-							KeysItems.Remove(value);
-							await using (var context = _contextFactory.CreateSelteZoDbContext())
-							{
-								context.AirKeysMetadata.Remove(_mapper.Map<AirKeyMetadata>(airKey));
-								await context.CommitAsync();
-							}
-							_eventAggregator.GetEvent<AirKeysUpdatedEvent>().Publish();
-							break;
+							case AirKeyVm airKey:
+								KeysItems.Remove(value);
+								await using (var context = _contextFactory.CreateSelteZoDbContext())
+								{
+									context.AirKeysMetadata.Remove(_mapper.Map<AirKeyMetadata>(airKey));
+									await context.CommitAsync();
+								}
+								_eventAggregator.GetEvent<AirKeysUpdatedEvent>().Publish();
+								break;
+						}
+					}
+					catch (Exception e)
+					{
+						Log.LogError(e, "Failed to delete key");
 					}
 				}
 			}
