@@ -65,6 +65,13 @@ namespace QuadeMex.Tests
 
             StartedApp.Step("widget press " + id);
             Assert.Equal(Resource.Drawable.widget_normal_state_success, widgets.Views[id].Images[Resource.Id.tvStrokeButton]);
+
+            // the widget's door is no longer stored: the error shows, then the widget names its door again
+            QuadeMex.Droid.Widgets.WidgetStorage.Instance.SaveWidgetInfo(id, 9999, "Entrance");
+            for (var i = 0; i < 50 && widgets.Views[id].Clicks.Count == 0; i++) System.Threading.Thread.Sleep(100);
+            StartedApp.Step("widget press " + id);
+            System.Threading.Thread.Sleep(4000);
+            Assert.Equal("Entrance", widgets.Views[id].Texts[Resource.Id.widgetHeader]);
         }
     }
 }

@@ -100,6 +100,8 @@ namespace QuadeMex.Tests
             Assert.Equal(10, records.Count);
             Assert.Equal(DeviceStatus.AccessDenied, records[0].Status);
             Assert.Empty(await repo.GetRecords(99));
+            await using (var context = data.Factory.CreateDbContext())
+                Assert.Equal(10, context.UsedHistoryRecords.Count(r => r.ControlPointId == 1));
         }
 
         [Fact]

@@ -40,6 +40,6 @@ namespace QuadeMex.Tests
             return page;
         }
 
-        public static string TryFile(string name) => Path.Combine(_data, "data", "try", name);
+        public static string TryFile(string name) => Started.Value ? Path.Combine(_data, "data", "try", name) : null;
     }
 }
