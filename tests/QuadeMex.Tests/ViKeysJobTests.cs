@@ -1,3 +1,6 @@
+using System.IO;
+using ControllerSubModule.Models;
+using WebApiServer;
 using Xunit;
 
 namespace QuadeMex.Tests
@@ -34,6 +37,16 @@ namespace QuadeMex.Tests
             StartedApp.Step("tap +", "Visitor");
             StartedApp.Step("tap Visitor", entranceOnline);
             Assert.Contains("AccessDenied", StartedApp.Step("tap Entrance", "AccessDenied"));
+
+            // the cloud lists a door that the key file has not: once signed in, the key counts both
+            var servers = Host.Program.Servers;
+            var file = StartedApp.TryFile("branch.vke");
+            File.WriteAllBytes(file, KeyFileMaker.Make(servers.Api.Store, servers.Api.BaseUrl, "Branch", 1004, "pass1004", 1004, 0,
+                new[] { new ControlPointDto { Serial = 3001, Name = "Entrance" } }).File);
+            servers.Api.Store.FindViKey(1004).ControlPoints.Add(new ControlPointDto { Serial = 3002, Name = "Office" });
+            StartedApp.Step("pick " + file);
+            StartedApp.Step("tap +", "Branch");
+            Assert.Matches(@"Branch\s+2 Doors", StartedApp.Step("tap Branch", @"Branch\s+2 Doors"));
         }
     }
 }
