@@ -7,7 +7,7 @@ namespace QuadeMex.Views
 {
     public partial class DeviceInfoPage : BasePage
     {
-        private sealed partial class u
+        private sealed partial class ScheduleItemTemplate
         {
             internal object LoadDataTemplate()
             {

@@ -8,7 +8,7 @@ namespace QuadeMex.Views
 {
 public partial class ViKeysPage : global::QuadeMex.Views.BasePage
 {
-    private sealed partial class w
+    private sealed partial class KeyMenuItemTemplate
     {
         internal object LoadDataTemplate()
         {
