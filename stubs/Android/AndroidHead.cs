@@ -1,4 +1,4 @@
-// Stand-in for the Android platform (Mono.Android), written for this build: the app-side types the Android head (004)
+// Stand-in for the Android platform (Mono.Android), written for this build: the app-side types the Android head (QuadeMex.Droid)
 // uses — contexts, activities, services, intents, broadcasts, widgets, notifications — and AndroidSystem, the system's
 // part (starting activities and services, delivering broadcasts and pending intents) that a host program drives.
 using System;

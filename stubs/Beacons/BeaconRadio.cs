@@ -1,5 +1,5 @@
-// Stand-in for the Java beacon library behind 001 (org.altbeacon.beacon), written for this build. Install() registers,
-// with JavaSide, the Java side of the calls the app's BeaconService makes through 001 (state kept here, in the Java
+// Stand-in for the Java beacon library behind QuabeLia.BoundBeacon (org.altbeacon.beacon), written for this build. Install() registers,
+// with JavaSide, the Java side of the calls the app's BeaconService makes through QuabeLia.BoundBeacon (state kept here, in the Java
 // objects' own field names); Range(...) is the radio: one scan that sees one iBeacon frame.
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Stand-in for the access controller, written for this build: a TCP server on 127.0.0.1 that reads the
-// project's 48-byte packets (002 Device: "<<<", sender, recipient, command, key index, status, 32 data bytes, ">")
+// project's 48-byte packets (ControllerSubModule Device: "<<<", sender, recipient, command, key index, status, 32 data bytes, ">")
 // and answers Login, PacketTransfer, RequestEncodeKeyIndex and PassRequest as a controller would.
 using System;
 using System.Collections.Generic;

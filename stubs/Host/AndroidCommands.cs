@@ -1,5 +1,5 @@
 // Part of the start program written for this build: Android's side of the widget, screen and beacon jobs — what the
-// home screen, the power button and the radio do — through 004's own entry points on the Android stand-in.
+// home screen, the power button and the radio do — through QuadeMex.Droid's own entry points on the Android stand-in.
 using System;
 using System.Linq;
 using System.Threading;

@@ -1,7 +1,7 @@
 // Replacement of the web-API server, written for this build: an HttpListener server on 127.0.0.1 that serves
-// exactly the routes of 002's Refit interfaces (IControllerApi, ISeltezoApi, IMacsApi) from an ApiStore. Sign-ins
+// exactly the routes of ControllerSubModule's Refit interfaces (IControllerApi, ISeltezoApi, IMacsApi) from an ApiStore. Sign-ins
 // check the stored passwords and issue tokens, Bearer tokens are checked, answers come from the store and updates
-// change it. Bodies are 002's own models, (de)serialized with System.Text.Json web defaults (as Refit's client does).
+// change it. Bodies are ControllerSubModule's own models, (de)serialized with System.Text.Json web defaults (as Refit's client does).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -144,7 +144,7 @@ namespace WebApiServer
             }
             if (route == "POST /api/singup")
             {
-                // RegisterModel carries no members in 002, so the fields are read from the raw JSON.
+                // RegisterModel carries no members in ControllerSubModule, so the fields are read from the raw JSON.
                 var doc = body.Length == 0 ? default : JsonDocument.Parse(body).RootElement;
                 string Field(string n) => doc.ValueKind == JsonValueKind.Object && doc.TryGetProperty(n, out var p) && p.ValueKind == JsonValueKind.String ? p.GetString() : null;
                 string email = Field("email"), password = Field("password");

@@ -1,5 +1,5 @@
-// Key-file maker for tries and tests, written for this build: builds a key container (002's SelteZoContainer),
-// encrypts it with the app's own EncryptionService and file key (003 Constants), and seeds the same key into the
+// Key-file maker for tries and tests, written for this build: builds a key container (ControllerSubModule's SelteZoContainer),
+// encrypts it with the app's own EncryptionService and file key (QuadeMex Constants), and seeds the same key into the
 // web-API replacement's store, so that the app can import the file and sign in with it.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Test written for this build: BeaconService's calls through 001's binding, answered by the beacon stand-in (stubs/Beacons).
+// Test written for this build: BeaconService's calls through QuabeLia.BoundBeacon's binding, answered by the beacon stand-in (stubs/Beacons).
 using System.Collections.Generic;
 using Beacons;
 using QuabeLia.BoundBeacon;
