@@ -144,9 +144,9 @@ namespace QuadeMex.Droid
 
             //Create UserDialogs, provides native cross platform interface that can be used for prompts, alerts, confirmations, loading bars etc.
             UserDialogs.Init(() => this);
-            const string depthFlag = "IndicatorView_Experimental";
-            if (Forms.Flags == null || !Forms.Flags.Contains(depthFlag))
-                Forms.SetFlags(depthFlag);
+            const string indicatorViewFlag = "IndicatorView_Experimental";
+            if (Forms.Flags == null || !Forms.Flags.Contains(indicatorViewFlag))
+                Forms.SetFlags(indicatorViewFlag);
             //Binds Xamarin.Forms to the Android native elements.
             //savedInstanceState is a collection of pair that can be used to keep information saved when things changes
             Forms.Init(this, savedInstanceState);

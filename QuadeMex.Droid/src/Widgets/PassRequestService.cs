@@ -129,8 +129,8 @@ namespace QuadeMex.Droid.Widgets
                     {
                         var factory = new SelteZoDbContextFactory(provider);
                         await using var context = factory.CreateSelteZoDbContext();
-                        var key = await context.ControlPoints.Include(d => d.KeyInfo).FirstOrDefaultAsync(d => d.Id == controllerId);
-                        if ((key?.KeyInfo is null))
+                        var controlPoint = await context.ControlPoints.Include(d => d.KeyInfo).FirstOrDefaultAsync(d => d.Id == controllerId);
+                        if ((controlPoint?.KeyInfo is null))
                         {
                             await ShowError(ControllerSubModule.Resources.ErrorResource.NoKeyAvailable, appWidgetId);
                             return;
@@ -140,11 +140,11 @@ namespace QuadeMex.Droid.Widgets
                             CommonHelpers.Vibrate();
                         }
 
-                        cpName = key.Name;
+                        cpName = controlPoint.Name;
                         GetAndSetSettingsFromStorage(appWidgetId, out string hostName, out int port, out uint sender);
                         if (sender == 0 || String.IsNullOrEmpty(hostName))
                         {
-                            var (isAdditionalInfoUpdated, error) = await UpdateWidgetAdditionalData(appWidgetId, manager, key);
+                            var (isAdditionalInfoUpdated, error) = await UpdateWidgetAdditionalData(appWidgetId, manager, controlPoint);
                             if (!isAdditionalInfoUpdated)
                             {
                                 await ShowError(error, appWidgetId);
@@ -160,9 +160,9 @@ namespace QuadeMex.Droid.Widgets
 
                         var request = new ControllerPacket<PassRequestModel>(new PassRequestModel
                         {
-                            Prefix = $"{key.KeyMetadataId}_enKey",
-                            Key = key.KeyInfo.Key
-                        }, hostName, port, serialNumber: (uint)key.SerialNumber, isProtocol485: key.IsProtocol485)
+                            Prefix = $"{controlPoint.KeyMetadataId}_enKey",
+                            Key = controlPoint.KeyInfo.Key
+                        }, hostName, port, serialNumber: (uint)controlPoint.SerialNumber, isProtocol485: controlPoint.IsProtocol485)
                         { Sender = sender };
 
                         var mapper = new MapperConfiguration(cfg =>
@@ -177,7 +177,7 @@ namespace QuadeMex.Droid.Widgets
                             var passResponse = await controllerTcpService.PassRequest(request);
                             if (passResponse.Key != null && passResponse.Status != KeyStatus.SyncKeyError)
                             {
-                                key.KeyInfo.Key = passResponse.Key;
+                                controlPoint.KeyInfo.Key = passResponse.Key;
                                 await context.CommitAsync();
                             }
 
@@ -187,7 +187,7 @@ namespace QuadeMex.Droid.Widgets
                                 case KeyStatus.Ok:
                                     status = DeviceStatus.AccessGranted;
                                     ControllerButtonWidgetProvider.UpdateAppWidget(ApplicationContext,
-                                        AppWidgetManager.GetInstance(ApplicationContext), appWidgetId, key.Name,
+                                        AppWidgetManager.GetInstance(ApplicationContext), appWidgetId, controlPoint.Name,
                                         ControllerButtonWidgetProvider.SelteZoWidgetState.AccessGranted);
                                     if (AppSettingsService.IsAudioConfirmation)
                                     {
@@ -195,14 +195,14 @@ namespace QuadeMex.Droid.Widgets
                                     }
                                     await Task.Delay(TimeSpan.FromSeconds(DisplayTimeInSeconds));
                                     ControllerButtonWidgetProvider.UpdateAppWidget(ApplicationContext,
-                                        AppWidgetManager.GetInstance(ApplicationContext), appWidgetId, key.Name);
+                                        AppWidgetManager.GetInstance(ApplicationContext), appWidgetId, controlPoint.Name);
                                     break;
                                 case KeyStatus.KeyIsOut:
                                 case KeyStatus.AccessDenied:
                                 case KeyStatus.AccessTimeDenied:
                                     status = DeviceStatus.AccessDenied;
                                     ControllerButtonWidgetProvider.UpdateAppWidget(ApplicationContext,
-                                        AppWidgetManager.GetInstance(ApplicationContext), appWidgetId, key.Name,
+                                        AppWidgetManager.GetInstance(ApplicationContext), appWidgetId, controlPoint.Name,
                                         ControllerButtonWidgetProvider.SelteZoWidgetState.AccessDenied);
                                     if (AppSettingsService.IsAudioConfirmation)
                                     {
@@ -211,9 +211,9 @@ namespace QuadeMex.Droid.Widgets
                                         LocalAudioService.Play();
                                     }
                                     await Task.WhenAll(Task.Delay(TimeSpan.FromSeconds(DisplayTimeInSeconds)),
-                                        UpdateWidgetAdditionalData(appWidgetId, manager, key));
+                                        UpdateWidgetAdditionalData(appWidgetId, manager, controlPoint));
                                     ControllerButtonWidgetProvider.UpdateAppWidget(ApplicationContext,
-                                        AppWidgetManager.GetInstance(ApplicationContext), appWidgetId, key.Name);
+                                        AppWidgetManager.GetInstance(ApplicationContext), appWidgetId, controlPoint.Name);
                                     break;
                                 default:
                                     status = DeviceStatus.Warning;
@@ -221,7 +221,7 @@ namespace QuadeMex.Droid.Widgets
                                     {
                                         LocalAudioService.WrongBeep();
                                     }
-                                    await UpdateWidgetAdditionalData(appWidgetId, manager, key);
+                                    await UpdateWidgetAdditionalData(appWidgetId, manager, controlPoint);
                                     break;
                             }
                             await history.AddRecord(controllerId, status);
@@ -229,7 +229,7 @@ namespace QuadeMex.Droid.Widgets
                         catch (ControllerException e)
                         {
                             await history.AddRecord(controllerId, DeviceStatus.CommonError);
-                            var updTask =  UpdateWidgetAdditionalData(appWidgetId, manager, key);
+                            var updTask =  UpdateWidgetAdditionalData(appWidgetId, manager, controlPoint);
                             await ShowError(e.Message, appWidgetId);
                             await updTask;
                         }
@@ -257,12 +257,12 @@ namespace QuadeMex.Droid.Widgets
         }
 
         private async Task<(bool isSuccess, string error)> UpdateWidgetAdditionalData(int appWidgetId,
-            WebApiManager manager, ControlPoint key)
+            WebApiManager manager, ControlPoint controlPoint)
         {
             try
             {
                 var tokenResponse =
-                    await manager.SelteZoSignIn(key.KeyInfo.RawSelteZo, key.KeyInfo.SelteZoPassword, key.KeyInfo.CloudUrl);
+                    await manager.SelteZoSignIn(controlPoint.KeyInfo.RawSelteZo, controlPoint.KeyInfo.SelteZoPassword, controlPoint.KeyInfo.CloudUrl);
                 if (!tokenResponse.IsSuccess || !tokenResponse.Content.Status || (tokenResponse.Content.Data?.Settings is null || tokenResponse.Content.Data?.Key is null))
                 {
                     return (false, tokenResponse.ErrorMessage ?? ControllerSubModule.Resources.ErrorResource.CloudUnavailable);

@@ -162,7 +162,7 @@ namespace QuadeMex.Controls
             paint.ImageFilter = null;
             var (colorStart, colorEnd) = GetBorderColors();
 
-            var colors = new[]
+            var borderColors = new[]
             {
                 colorStart,
                 colorEnd,
@@ -170,7 +170,7 @@ namespace QuadeMex.Controls
             using (var gradient = SkiaSharp.SKShader.CreateLinearGradient(
                 new SkiaSharp.SKPoint(imageInfo.Width, 0),
                 new SkiaSharp.SKPoint(0, imageInfo.Height),
-                colors,
+                borderColors,
                 new[] { 0f, 1f },
                 SkiaSharp.SKShaderTileMode.Repeat))
             {
@@ -184,7 +184,7 @@ namespace QuadeMex.Controls
                 paint);
                 paint.Shader = null;
             }
-            var colors2 = IsPressed ? new[]
+            var fillColors = IsPressed ? new[]
             {
                 GetColorFromResources("ControllerButtonColorStart").ToSKColor(),
                 GetColorFromResources("ControllerButtonColorEnd").ToSKColor()
@@ -196,7 +196,7 @@ namespace QuadeMex.Controls
             using (var gradient = SkiaSharp.SKShader.CreateLinearGradient(
                 new SkiaSharp.SKPoint(imageInfo.Width, 0),
                 new SkiaSharp.SKPoint(0, imageInfo.Height),
-                colors2,
+                fillColors,
                 new[] { 0f, 1f },
                 SkiaSharp.SKShaderTileMode.Repeat))
             {

@@ -30,40 +30,40 @@ namespace QuadeMex.Converters
 
             if (value is DayOfWeek day)
             {
-                var key = string.Empty;
+                var dayName = string.Empty;
                 switch (day)
                 {
                     case DayOfWeek.Monday:
-                        key = AppResource.Monday;
+                        dayName = AppResource.Monday;
 
                         break;
                     case DayOfWeek.Tuesday:
-                        key = AppResource.Tuesday;
+                        dayName = AppResource.Tuesday;
 
                         break;
                     case DayOfWeek.Wednesday:
-                        key = AppResource.Wednesday;
+                        dayName = AppResource.Wednesday;
 
                         break;
                     case DayOfWeek.Thursday:
-                        key = AppResource.Thursday;
+                        dayName = AppResource.Thursday;
 
                         break;
                     case DayOfWeek.Friday:
-                        key = AppResource.Friday;
+                        dayName = AppResource.Friday;
 
                         break;
                     case DayOfWeek.Saturday:
-                        key = AppResource.Saturday;
+                        dayName = AppResource.Saturday;
 
                         break;
                     case DayOfWeek.Sunday:
-                        key = AppResource.Sunday;
+                        dayName = AppResource.Sunday;
 
                         break;
                 }
 
-                return key.ToUpperInvariant();
+                return dayName.ToUpperInvariant();
             }
 
             return defaultResult;

@@ -40,12 +40,12 @@ namespace QuadeMex.Data
         {
             var connection = new SelteZoConnection(databasePath);
 
-            var connectionStrign = new SqliteConnectionStringBuilder(connection.ConnectionString)
+            var connectionStringBuilder = new SqliteConnectionStringBuilder(connection.ConnectionString)
             {
                 Password = "<SQL_PASSWORD>"
             };
 
-            connection.ConnectionString = connectionStrign.ToString();
+            connection.ConnectionString = connectionStringBuilder.ToString();
 
             //To open the connection with password
             connection.Open();

@@ -74,8 +74,8 @@ namespace QuadeMex.Extensions
 
         static void TrackCommand(string title, ILogger logger)
         {
-            var data = title != null ? title.Replace("Command", string.Empty) : "Unknown";
-            logger.LogInformation(data, null);
+            var commandName = title != null ? title.Replace("Command", string.Empty) : "Unknown";
+            logger.LogInformation(commandName, null);
         }
     }
 }

@@ -163,91 +163,91 @@ namespace QuadeMex.Services
             byte fri = data[7];
             byte sat = data[8];
 
-            var secondPeriodToBytes = new byte[4];
-            Array.Copy(data, 9, secondPeriodToBytes, 0, 4);
+            var firstFromBytes = new byte[4];
+            Array.Copy(data, 9, firstFromBytes, 0, 4);
             if (BitConverter.IsLittleEndian)
             {
-                Array.Reverse(secondPeriodToBytes);
+                Array.Reverse(firstFromBytes);
             }
-            var secondToTime = BitConverter.ToInt32(secondPeriodToBytes, 0);
-            TimeSpan to = TimeSpan.Zero;
-            if (secondToTime > 0)
+            var firstFromSeconds = BitConverter.ToInt32(firstFromBytes, 0);
+            TimeSpan firstFrom = TimeSpan.Zero;
+            if (firstFromSeconds > 0)
             {
-                to = TimeSpan.FromSeconds(secondToTime);
+                firstFrom = TimeSpan.FromSeconds(firstFromSeconds);
             }
 
-            var secondPeriodFromBytes = new byte[4];
-            Array.Copy(data, 13, secondPeriodFromBytes, 0, 4);
+            var firstToBytes = new byte[4];
+            Array.Copy(data, 13, firstToBytes, 0, 4);
             if (BitConverter.IsLittleEndian)
             {
-                Array.Reverse(secondPeriodFromBytes);
+                Array.Reverse(firstToBytes);
             }
-            var secondFromTime = BitConverter.ToInt32(secondPeriodFromBytes, 0);
-            TimeSpan from = TimeSpan.Zero;
-            if (secondFromTime > 0)
+            var firstToSeconds = BitConverter.ToInt32(firstToBytes, 0);
+            TimeSpan firstTo = TimeSpan.Zero;
+            if (firstToSeconds > 0)
             {
-                from = TimeSpan.FromSeconds(secondFromTime);
+                firstTo = TimeSpan.FromSeconds(firstToSeconds);
             }
 
-            var thirdPeriodToBytes = new byte[4];
-            Array.Copy(data, 17, thirdPeriodToBytes, 0, 4);
+            var secondFromBytes = new byte[4];
+            Array.Copy(data, 17, secondFromBytes, 0, 4);
             if (BitConverter.IsLittleEndian)
             {
-                Array.Reverse(thirdPeriodToBytes);
+                Array.Reverse(secondFromBytes);
             }
-            var thirdToTime = BitConverter.ToInt32(thirdPeriodToBytes, 0);
-            TimeSpan to2 = TimeSpan.Zero;
-            if (thirdToTime > 0)
+            var secondFromSeconds = BitConverter.ToInt32(secondFromBytes, 0);
+            TimeSpan secondFrom = TimeSpan.Zero;
+            if (secondFromSeconds > 0)
             {
-                to2 = TimeSpan.FromSeconds(thirdToTime);
+                secondFrom = TimeSpan.FromSeconds(secondFromSeconds);
             }
 
-            var thirdPeriodFromBytes = new byte[4];
-            Array.Copy(data, 21, thirdPeriodFromBytes, 0, 4);
+            var secondToBytes = new byte[4];
+            Array.Copy(data, 21, secondToBytes, 0, 4);
             if (BitConverter.IsLittleEndian)
             {
-                Array.Reverse(thirdPeriodFromBytes);
+                Array.Reverse(secondToBytes);
             }
-            var thirdFromTime = BitConverter.ToInt32(thirdPeriodFromBytes, 0);
-            TimeSpan from2 = TimeSpan.Zero;
-            if (thirdFromTime > 0)
+            var secondToSeconds = BitConverter.ToInt32(secondToBytes, 0);
+            TimeSpan secondTo = TimeSpan.Zero;
+            if (secondToSeconds > 0)
             {
-                from2 = TimeSpan.FromSeconds(thirdFromTime);
+                secondTo = TimeSpan.FromSeconds(secondToSeconds);
             }
 
             if (sun > 0)
             {
-                schedules.Add(ConvertSchedule(DayOfWeek.Sunday, to, from, to2, from2));
+                schedules.Add(ConvertSchedule(DayOfWeek.Sunday, firstFrom, firstTo, secondFrom, secondTo));
             }
 
             if (mon > 0)
             {
-                schedules.Add(ConvertSchedule(DayOfWeek.Monday, to, from, to2, from2));
+                schedules.Add(ConvertSchedule(DayOfWeek.Monday, firstFrom, firstTo, secondFrom, secondTo));
             }
 
             if (tues > 0)
             {
-                schedules.Add(ConvertSchedule(DayOfWeek.Tuesday, to, from, to2, from2));
+                schedules.Add(ConvertSchedule(DayOfWeek.Tuesday, firstFrom, firstTo, secondFrom, secondTo));
             }
 
             if (wed > 0)
             {
-                schedules.Add(ConvertSchedule(DayOfWeek.Wednesday, to, from, to2, from2));
+                schedules.Add(ConvertSchedule(DayOfWeek.Wednesday, firstFrom, firstTo, secondFrom, secondTo));
             }
 
             if (thurs > 0)
             {
-                schedules.Add(ConvertSchedule(DayOfWeek.Thursday, to, from, to2, from2));
+                schedules.Add(ConvertSchedule(DayOfWeek.Thursday, firstFrom, firstTo, secondFrom, secondTo));
             }
 
             if (fri > 0)
             {
-                schedules.Add(ConvertSchedule(DayOfWeek.Friday, to, from, to2, from2));
+                schedules.Add(ConvertSchedule(DayOfWeek.Friday, firstFrom, firstTo, secondFrom, secondTo));
             }
 
             if (sat > 0)
             {
-                schedules.Add(ConvertSchedule(DayOfWeek.Saturday, to, from, to2, from2));
+                schedules.Add(ConvertSchedule(DayOfWeek.Saturday, firstFrom, firstTo, secondFrom, secondTo));
             }
 
             return schedules;

@@ -32,15 +32,15 @@ namespace QuadeMex.Specifications
 
     public class SpecificPointSpecification : BaseSpecification<ControlPoint>
     {
-        private readonly int _ketMetadata;
+        private readonly int _keyMetadataId;
         public SpecificPointSpecification(int keyMetadataId)
         {
-            _ketMetadata = keyMetadataId;
+            _keyMetadataId = keyMetadataId;
         }
 
         public override Expression<Func<ControlPoint, bool>> ToExpression()
         {
-            return point => point.KeyMetadataId == _ketMetadata;
+            return point => point.KeyMetadataId == _keyMetadataId;
         }
     }
 

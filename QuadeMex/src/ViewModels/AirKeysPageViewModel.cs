@@ -83,7 +83,7 @@ namespace QuadeMex.ViewModels
             {
                 WrapTaskWithLoggingDefault(() => OnCardTapped(arg), nameof(CardTappedCommand));
             },
-            (ath) => !IsBusy)
+            (arg) => !IsBusy)
                 .ObservesProperty(() => IsBusy);
 
         private async Task OnCardTapped(AirKeyVm key)

@@ -79,8 +79,8 @@ namespace QuadeMex.ViewModels
 
                 await using (var context = _dbContextFactory.CreateSelteZoDbContext())
                 {
-                    var keyDb = await context.ControlPoints.FindAsync(CurrentDevice.Id);
-                    keyDb.Name = CurrentDevice.Name = Name;
+                    var storedControlPoint = await context.ControlPoints.FindAsync(CurrentDevice.Id);
+                    storedControlPoint.Name = CurrentDevice.Name = Name;
 
                     await context.CommitAsync();
                 }

@@ -538,12 +538,12 @@ namespace QuadeMex.ViewModels
                     }
                     else
                     {
-                        int[] ToDelete = keyMetadata.ControlPoints.Select(c => c.SerialNumber)
+                        int[] serialsToDelete = keyMetadata.ControlPoints.Select(c => c.SerialNumber)
                             .Except(resp.Content.ControlPoints.Select(d => d.Serial)).Distinct().ToArray();
 
-                        if (ToDelete.Any())
+                        if (serialsToDelete.Any())
                         {
-                            foreach (var itemSerial in ToDelete)
+                            foreach (var itemSerial in serialsToDelete)
                             {
                                 keyMetadata.ControlPoints
                                     .Remove(keyMetadata.ControlPoints.First(d => d.SerialNumber == itemSerial));
@@ -617,14 +617,14 @@ namespace QuadeMex.ViewModels
         {
             try
             {
-                var ss = await _controllerTcpService.Login(
+                var respondingSerial = await _controllerTcpService.Login(
                     new ControllerPacket(networkSettings.CloudIp, networkSettings.Port,
                         serialNumber: cp.SerialNumber, isProtocol485: cp.IsProtocol485)
                     {
                         Sender = sender
                     });
 
-                cp.Status = ss == cp.SerialNumber ? DeviceStatus.Online : DeviceStatus.Offline;
+                cp.Status = respondingSerial == cp.SerialNumber ? DeviceStatus.Online : DeviceStatus.Offline;
             }
             catch (ControllerException controllerException)
             {

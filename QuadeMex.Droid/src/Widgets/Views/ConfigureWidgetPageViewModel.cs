@@ -180,11 +180,11 @@ namespace QuadeMex.Droid.Widgets.Views
                     Name = key.KeyName,
                     Subtitle = key.SubTitle
                 });
-                dataToDisplay.AddRange(key.ControlPoints.Select(dbEntityControlPoint => new WidgetRowViewModel()
+                dataToDisplay.AddRange(key.ControlPoints.Select(controlPoint => new WidgetRowViewModel()
                 {
-                    DataItem = dbEntityControlPoint,
+                    DataItem = controlPoint,
                     IsKey = false,
-                    Name = dbEntityControlPoint.Name
+                    Name = controlPoint.Name
                 }));
             }
             MainThread.BeginInvokeOnMainThread(() =>

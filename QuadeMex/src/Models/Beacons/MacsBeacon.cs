@@ -5,11 +5,11 @@ namespace QuadeMex.Models.Beacons
 {
     public class MacsBeacon
     {
-        public MacsBeacon(string id, string bluetoochAddress, int rssi, double distance, byte[] major, byte[] minor,
+        public MacsBeacon(string id, string bluetoothAddress, int rssi, double distance, byte[] major, byte[] minor,
             long proximity = 0)
         {
             Id = id;
-            BluetoothAddress = bluetoochAddress;
+            BluetoothAddress = bluetoothAddress;
             Rssi = rssi;
             Distance = distance;
             Proximity = proximity;

@@ -574,13 +574,13 @@ namespace QuadeMex.Services.AirKeys
                 throw new SelteZoBleException(BleErrorCode.KeyNotFoundOrIvalidSize);
             }
 
-            var command1 = new byte[PacketLength];
-            Array.Copy(key, 0, command1, SysDataLength, key.Length);
+            var packet = new byte[PacketLength];
+            Array.Copy(key, 0, packet, SysDataLength, key.Length);
 
-            command1[0] = (byte)command;
-            command1[1] = Convert.ToByte(-rssi);
+            packet[0] = (byte)command;
+            packet[1] = Convert.ToByte(-rssi);
 
-            return command1;
+            return packet;
         }
 
         private bool ValidateResponse(BleCommand command, byte[] answer)
@@ -707,9 +707,9 @@ namespace QuadeMex.Services.AirKeys
                     await PollyHelper.GetBlePolicy().ExecuteAsync(ConnectToDevice,
                         tokenSource.Token);
 
-                async Task<IDevice> ConnectToDevice(CancellationToken cts)
+                async Task<IDevice> ConnectToDevice(CancellationToken token)
                 {
-                    var res = await ConnectToKnownAsync(deviceToOpen.DeviceId, cts);
+                    var res = await ConnectToKnownAsync(deviceToOpen.DeviceId, token);
                     return res;
                 }
 
@@ -927,27 +927,27 @@ namespace QuadeMex.Services.AirKeys
             }
         }
 
-        private void AddOpenedDevice(long ser)
+        private void AddOpenedDevice(long serial)
         {
             lock (_openedDevicesLocker)
             {
-                _openedDevicesList.Add(ser);
+                _openedDevicesList.Add(serial);
             }
         }
 
-        private void RemoveOpenedDevice(long ser)
+        private void RemoveOpenedDevice(long serial)
         {
             lock (_openedDevicesLocker)
             {
-                _openedDevicesList.Remove(ser);
+                _openedDevicesList.Remove(serial);
             }
         }
 
-        private bool IsOpenedDevice(long ser)
+        private bool IsOpenedDevice(long serial)
         {
             lock (_openedDevicesLocker)
             {
-                return _openedDevicesList.Contains(ser);
+                return _openedDevicesList.Contains(serial);
             }
         }
     }

@@ -149,9 +149,9 @@ namespace QuadeMex.ViewModels.AirKeys
                 {
                     await using var context = _contextFactory.CreateSelteZoDbContext();
                     
-                    var first = await context.AirReaders.FindAsync(Reader.Id);
+                    var storedReader = await context.AirReaders.FindAsync(Reader.Id);
 
-                    first.Name = Reader.Name;
+                    storedReader.Name = Reader.Name;
 
                     await context.CommitAsync();
                 });
@@ -229,7 +229,7 @@ namespace QuadeMex.ViewModels.AirKeys
                 {
                     await using var context = _contextFactory.CreateSelteZoDbContext();
                     
-                    var first = await context.AirReaders.FindAsync(Reader.Id);
+                    var storedReader = await context.AirReaders.FindAsync(Reader.Id);
 
                     var modes = IsDistanceEnabled
                         ? OpenByMode.Distance
@@ -237,7 +237,7 @@ namespace QuadeMex.ViewModels.AirKeys
 
                     Log.LogInformation($"Setting BLE mode for {Reader.DeviceSerial} to: {modes}");
 
-                    first.CurrentModes = modes;
+                    storedReader.CurrentModes = modes;
 
                     await context.CommitAsync();
                 });

@@ -375,13 +375,13 @@ namespace QuadeMex.ViewModels.Settings
 				FontSize = Device.GetNamedSize(NamedSize.Small, typeof(Span))
 			};
 
-			TapGestureRecognizer lmacyTap = new();
-			lmacyTap.Tapped += (sender, args) =>
+			TapGestureRecognizer lmacSiteTap = new();
+			lmacSiteTap.Tapped += (sender, args) =>
 			{
 				Browser.OpenAsync(new Uri("http://telvanor.example"), BrowserLaunchMode.SystemPreferred);
 			};
 
-			lmacSiteSpan.GestureRecognizers.Add(lmacyTap);
+			lmacSiteSpan.GestureRecognizers.Add(lmacSiteTap);
 
 			var emailSiteSpan = new Span
 			{
