@@ -77,8 +77,7 @@ namespace QuadeMex
         {
             string postPage = string.IsNullOrEmpty(Container.Resolve<IPlatformParameters>().FilePath) ? string.Empty : "/SettingsPage";
 
-            var navigationResult = await NavigationService.NavigateAsync("/NavigationPage/RootTabbedPage?createTab=ViKeysPage&createTab=AirKeysPage" + postPage);
-            return navigationResult;
+            return await NavigationService.NavigateAsync("/NavigationPage/RootTabbedPage?createTab=ViKeysPage&createTab=AirKeysPage" + postPage);
         }
 
         public static void ApplyTheme()

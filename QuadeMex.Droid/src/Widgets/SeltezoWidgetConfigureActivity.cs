@@ -55,7 +55,7 @@ namespace QuadeMex.Droid.Widgets
                 _appWidgetId = Intent.Extras.GetInt("appWidgetId", AppWidgetManager.InvalidAppwidgetId);
             }
 
-            if (_appWidgetId == (int)AppWidgetManager.InvalidAppwidgetId)
+            if (_appWidgetId == AppWidgetManager.InvalidAppwidgetId)
             {
                 Finish();
             }

@@ -40,8 +40,7 @@ namespace QuadeMex.Extensions
 
         public static async Task<(byte[], bool)> ChooseAirKeyImageOrFile(this SeltezoViewModelBase viewModel, IPageDialogService pageDialogService)
         {
-            var fileResult = await viewModel.ChooseKey(pageDialogService, ImageExtensions.Union(AirFileExtensions).ToArray());
-            return fileResult;
+            return await viewModel.ChooseKey(pageDialogService, ImageExtensions.Union(AirFileExtensions).ToArray());
         }
 
         private static async Task<(byte[], bool)> ChooseKey(this SeltezoViewModelBase viewModel, IPageDialogService pageDialogService, string[] extensions)

@@ -48,12 +48,10 @@ namespace QuadeMex.Repositories
         {
             await using var context = _contextFactory.CreateSelteZoDbContext();
 
-            var id = await context.ControlPoints
+            return await context.ControlPoints
                         .Where(d => d.SerialNumber == serialNumber)
                         .Select(d => d.Id)
                         .FirstOrDefaultAsync();
-
-            return id;
         }
     }
 }

@@ -138,7 +138,7 @@ namespace QuadeMex.Services
                 WritePacket(context, request);
                 await Task.Delay(500);
                 var response = ReadPacket(context);
-                if (response.Length != 48) throw GetLastError();
+                if (response.Length != PacketSize) throw GetLastError();
                 if (!VerifyPacketCommand(response, ControllerCommands.PassRequest)) throw GetLastError();
                 var dKeyIndex = response[13];
                 var currentStatus = response[14];
@@ -291,7 +291,7 @@ namespace QuadeMex.Services
         protected override byte[] LoginCommand(ITcpContext context)
         {
             var bytes = base.LoginCommand(context);
-            if (bytes != null && bytes.Length == 48 && bytes[14] == (byte)1)
+            if (bytes != null && bytes.Length == PacketSize && bytes[14] == 1)
             {
                 bytes[14] = 0;
             }

@@ -71,9 +71,8 @@ namespace QuadeMex.Services
             Array.Copy(sKey, 0, arrayForRotation, 32, 32);
             RotateArrayRight(arrayForRotation, index);
             fKey = arrayForRotation.Take(32).ToArray();
-            var reversedSKey = arrayForRotation.Skip(32).ToArray();
-            Array.Reverse(reversedSKey);
-            sKey = reversedSKey;
+            sKey = arrayForRotation.Skip(32).ToArray();
+            Array.Reverse(sKey);
             return Encrypt(data, fKey, Vector);
         }
 

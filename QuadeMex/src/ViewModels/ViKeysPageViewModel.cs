@@ -493,11 +493,9 @@ namespace QuadeMex.ViewModels
 
             try
             {
-                var cp = await GetLatestControllers(selectedKey, force);
+                var latestControlPoints = await GetLatestControllers(selectedKey, force);
 
-                var filledList = cp;
-
-                await XamEssentials.MainThread.InvokeOnMainThreadAsync(() => ControlPointsData = new ObservableCollection<ControlPointVm>(filledList));
+                await XamEssentials.MainThread.InvokeOnMainThreadAsync(() => ControlPointsData = new ObservableCollection<ControlPointVm>(latestControlPoints));
 
                 await UpdateDeviceStatuses(selectedKey);
             }

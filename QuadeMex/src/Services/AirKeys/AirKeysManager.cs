@@ -115,19 +115,17 @@ namespace QuadeMex.Services.AirKeys
         public async Task<bool> IsAnyReaderForRangingBeacons()
         {
             await using var context = _contextFactory.CreateSelteZoDbContext();
-            var isExist = await context.AirReaders
+            return await context.AirReaders
                 .AnyAsync(r =>
                     r.CurrentModes.HasFlag(OpenByMode.Distance) ||
                     r.CurrentModes.HasFlag(OpenByMode.DistanceWithSensor));
-            return isExist;
         }
 
         public async Task<bool> IsAnyReaderForScreenDetection()
         {
             await using var context = _contextFactory.CreateSelteZoDbContext();
-            var isExist = await context.AirReaders
+            return await context.AirReaders
                 .AnyAsync(r => r.CurrentModes.HasFlag(OpenByMode.Screen));
-            return isExist;
         }
     }
 }

@@ -709,8 +709,7 @@ namespace QuadeMex.Services.AirKeys
 
                 async Task<IDevice> ConnectToDevice(CancellationToken token)
                 {
-                    var res = await ConnectToKnownAsync(deviceToOpen.DeviceId, token);
-                    return res;
+                    return await ConnectToKnownAsync(deviceToOpen.DeviceId, token);
                 }
 
                 if (device == null)

@@ -601,9 +601,9 @@ namespace QuadeMex.ViewModels.Settings
 								ErrorMessage = AppResource.StoragePermissionErrorMessage,
 								PageDialogService = PageDialogService
 							};
-							bool isGranted = (bool)await PermissionsHelper.PermissionsRequest<Permissions.StorageRead>(permissionParams);
+							bool isGranted = await PermissionsHelper.PermissionsRequest<Permissions.StorageRead>(permissionParams);
 							if (isGranted)
-								isGranted = (bool)await PermissionsHelper.PermissionsRequest<Permissions.StorageWrite>(permissionParams);
+								isGranted = await PermissionsHelper.PermissionsRequest<Permissions.StorageWrite>(permissionParams);
 							if (isGranted)
 							{
 								_platformParameters.FilePath = null;
