@@ -166,11 +166,11 @@ namespace ControllerSubModule.Device
             }
 
 
-            var packetResponce = withAuth
+            var packetResponse = withAuth
                                ? ReadWritePacketWithAuth(context, packetToSend)
                                : ReadWritePacket(context, packetToSend);
 
-            if (IsSuccess(packetResponce) && VerifyPacketCommand(packetResponce, command))
+            if (IsSuccess(packetResponse) && VerifyPacketCommand(packetResponse, command))
             {
                 return Task.FromResult(true);
             }
@@ -188,11 +188,11 @@ namespace ControllerSubModule.Device
         {
             return ExecuteSingleCommand(packetInfo, context =>
                 {
-                    var packetResponce = ReadWritePacketWithAuth(context, BuildPacket(command, packetInfo));
+                    var packetResponse = ReadWritePacketWithAuth(context, BuildPacket(command, packetInfo));
 
-                    if (IsSuccess(packetResponce) && VerifyPacketCommand(packetResponce, command))
+                    if (IsSuccess(packetResponse) && VerifyPacketCommand(packetResponse, command))
                     {
-                        var resultData = System.Text.Encoding.Default.GetString(GetData(packetResponce)).TrimEnd('\0');
+                        var resultData = System.Text.Encoding.Default.GetString(GetData(packetResponse)).TrimEnd('\0');
                         return Task.FromResult(resultData);
                     }
 
@@ -403,9 +403,9 @@ namespace ControllerSubModule.Device
                 return whileResult;
             }
 
-            var length48 = (length == 0 ? 32 : length);
+            var dataLength = (length == 0 ? 32 : length);
 
-            var result = packet.Skip(commonDataOffset + offset).Take(length48).ToArray();
+            var result = packet.Skip(commonDataOffset + offset).Take(dataLength).ToArray();
 
             LogCommandData(LoggerConstants.GetRawData, result);
 
@@ -563,12 +563,12 @@ namespace ControllerSubModule.Device
             catch (OperationCanceledException e)
             {
                 LogCommandExecution(LoggerConstants.Canceled, packetData, timeOut, packetTransfer, packetTransferLength, command, noDelay);
-                throw new ControllerException($"Device connection: {e.Message}", e, -1001);
+                throw new ControllerException($"Device connection: {e.Message}", e, (int)ControllerErrors.Canceled);
             }
             catch (TimeoutException e)
             {
                 LogCommandExecution(LoggerConstants.Timeout, packetData, timeOut, packetTransfer, packetTransferLength, command, noDelay);
-                throw new ControllerException(e.Message ?? DefaultErrorMessage, e, -1000);
+                throw new ControllerException(e.Message ?? DefaultErrorMessage, e, (int)ControllerErrors.TimeOut);
             }
             catch (SocketException e)
             {

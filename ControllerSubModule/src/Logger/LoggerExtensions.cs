@@ -186,9 +186,7 @@ namespace ControllerSubModule.Logger
                 (string sourcePath, string destinationPath) = PrepareLogFile(log);
 
                 await FileHelper.CopyFileAsync(sourcePath, destinationPath);
-                string content = await System.IO.File.ReadAllTextAsync(destinationPath);
-
-                return content;
+                return await System.IO.File.ReadAllTextAsync(destinationPath);
             }
             catch (Exception e)
             {
@@ -210,9 +208,7 @@ namespace ControllerSubModule.Logger
                 (string sourcePath, string destinationPath) = PrepareLogFile(log);
 
                 FileHelper.CopyFile(sourcePath, destinationPath);
-                string content = System.IO.File.ReadAllText(destinationPath);
-
-                return content;
+                return System.IO.File.ReadAllText(destinationPath);
             }
             catch (Exception e)
             {
@@ -322,24 +318,24 @@ namespace ControllerSubModule.Logger
                                             .EnumerateFiles("*.txt");
 
             List<(string sourcePath, string destinationPath)>
-                preparedLogFilePath = new List<(string sourcePath, string destinationPath)>();
+                preparedLogFiles = new List<(string sourcePath, string destinationPath)>();
 
-            foreach (FileInfo lastLogFile in logFiles)
+            foreach (FileInfo logFile in logFiles)
             {
-                string sourcePath = lastLogFile.FullName;
+                string sourcePath = logFile.FullName;
                 string destinationPath = Path.Combine(Xamarin.Essentials.FileSystem.CacheDirectory,
-                                                      Path.GetFileNameWithoutExtension(lastLogFile.Name) +
+                                                      Path.GetFileNameWithoutExtension(logFile.Name) +
                                                       "-temp.txt");
                 if (File.Exists(destinationPath))
                 {
                     File.Delete(destinationPath);
                 }
 
-                preparedLogFilePath.Add((sourcePath, destinationPath));
+                preparedLogFiles.Add((sourcePath, destinationPath));
             }
 
 
-            return preparedLogFilePath;
+            return preparedLogFiles;
         }
 
         /// <summary>

@@ -27,8 +27,7 @@ namespace ControllerSubModule.WebApi
                 Email = userName,
                 Password = password
             };
-            var response = await MakeGenericRequest(ct => MakeRequest(InnerCt => ApiService.GetApi(Priority.UserInitiated).Login(model, InnerCt), ct));
-            return response;
+            return await MakeGenericRequest(ct => MakeRequest(InnerCt => ApiService.GetApi(Priority.UserInitiated).Login(model, InnerCt), ct));
         }
 
         public Task<IResponse<WebApiData<UserResponse>>> SignUp(RegisterModel model)
@@ -59,19 +58,17 @@ namespace ControllerSubModule.WebApi
                 ControlPoints = selteZoData,
                 RawSelteZo = rawId
             };
-            var response = await MakeGenericRequest(ct => MakeRequest(InnerCt => ApiService.GetApi(Priority.UserInitiated).UpdateRemoteSelteZo(model, InnerCt), ct));
-            return response;
+            return await MakeGenericRequest(ct => MakeRequest(InnerCt => ApiService.GetApi(Priority.UserInitiated).UpdateRemoteSelteZo(model, InnerCt), ct));
         }
 
         public async Task<IResponse<WebApiData>> SendReport(ReportRequest request, string logsZipPath)
         {
-            var response = await MakeGenericRequest(ct => MakeRequest(async InnerCt =>
+            return await MakeGenericRequest(ct => MakeRequest(async InnerCt =>
             {
                 using var fs = System.IO.File.OpenRead(logsZipPath);
                 var zipFilePart = new StreamPart(fs, System.IO.Path.GetFileName(logsZipPath), "application/zip");
                 return await ApiService.GetApi(Priority.UserInitiated).SendReport(request.Text, request.AppName, request.AppVersion, request.Name, request.Email, zipFilePart, InnerCt);
             }, ct));
-            return response;
         }
     }
 }
