@@ -25,36 +25,36 @@ namespace QuadeMex.Views.AirKeys
 				    Padding = new Thickness(10d, 2d)
 				};
 				FormattedString formattedString = new FormattedString();
-				Span fS;
-				Span s;
-				(fS = new Span
+				Span dateSpan;
+				Span dateStatusSpace;
+				(dateSpan = new Span
 				{
 				    FontFamily = (string)FindResource("BoldFont")
 				}).SetBinding(Span.TextProperty,
 				new Binding(
 				    "Date",
    					stringFormat: "{0:dd.MM.yyyy HH:mm}"));
-				(s = new Span()).SetValue(Span.TextProperty, " ");
-				Span s2;
-				(s2 = new Span
+				(dateStatusSpace = new Span()).SetValue(Span.TextProperty, " ");
+				Span statusSpan;
+				(statusSpan = new Span
 				{
 				    FontFamily = (string)FindResource("LightFont")
 				}).SetBinding(Span.TextProperty,
 				new Binding(
 				    "Status",
 					converter: (IValueConverter)FindResource("StatusToStringConverter")));
-				Span s3;
-				(s3 = new Span()).SetValue(Span.TextProperty, " ");
-				Span s4;
-				(s4 = new Span
+				Span statusModeSpace;
+				(statusModeSpace = new Span()).SetValue(Span.TextProperty, " ");
+				Span modeSpan;
+				(modeSpan = new Span
 				{
 				    FontFamily = (string)FindResource("LightFont")
 				}).SetBinding(Span.TextProperty, "Mode");
-				formattedString.Spans.Add(fS);
-				formattedString.Spans.Add(s);
-				formattedString.Spans.Add(s2);
-				formattedString.Spans.Add(s3);
-				formattedString.Spans.Add(s4);
+				formattedString.Spans.Add(dateSpan);
+				formattedString.Spans.Add(dateStatusSpace);
+				formattedString.Spans.Add(statusSpan);
+				formattedString.Spans.Add(statusModeSpace);
+				formattedString.Spans.Add(modeSpan);
 				label.SetValue(Label.FormattedTextProperty, formattedString);
 				label.Triggers.Add(new DataTrigger(typeof(Label))
 				{
