@@ -220,7 +220,7 @@ namespace ControllerSubModule.Logger
 
         /// <summary>
         /// Zips every .txt file in the log folder into the cache directory and returns the zip
-        /// path, or null when QuickZip reports failure.
+        /// path, or null when the log folder cannot be read or QuickZip reports failure.
         /// </summary>
         public static async ValueTask<string> GetZippedLogs(this ILogger logger)
         {
