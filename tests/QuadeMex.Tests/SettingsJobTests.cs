@@ -1,8 +1,6 @@
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using ControllerSubModule.Models;
-using WebApiServer;
 using Xunit;
 
 namespace QuadeMex.Tests
@@ -14,10 +12,7 @@ namespace QuadeMex.Tests
         public void Settings_import_rename_and_delete_a_key_and_switch_a_confirmation()
         {
             _ = StartedApp.Page;
-            var servers = Host.Program.Servers;
-            var file = StartedApp.TryFile("temp.vke");
-            File.WriteAllBytes(file, KeyFileMaker.Make(servers.Api.Store, servers.Api.BaseUrl, "Temp", 1003, "pass1003", 1003, 0,
-                new[] { new ControlPointDto { Serial = 3001, Name = "Entrance" } }).File);
+            var file = StartedApp.MakeKeyFile("temp.vke", "Temp", 1003, new ControlPointDto { Serial = 3001, Name = "Entrance" });
             StartedApp.Step("tap SelteZo");
             var before = StartedApp.Step("tap Settings", "SettingsPage");
             StartedApp.Step("pick " + file);

@@ -41,5 +41,14 @@ namespace QuadeMex.Tests
         }
 
         public static string TryFile(string name) => Started.Value ? Path.Combine(_data, "data", "try", name) : null;
+
+        /// <summary>Writes a key file into the try folder for a key (password "pass" + raw id) that the started web-API replacement knows.</summary>
+        public static string MakeKeyFile(string fileName, string keyName, uint rawId, params ControllerSubModule.Models.ControlPointDto[] doors)
+        {
+            var api = Host.Program.Servers.Api;
+            var file = TryFile(fileName);
+            File.WriteAllBytes(file, WebApiServer.KeyFileMaker.Make(api.Store, api.BaseUrl, keyName, rawId, "pass" + rawId, rawId, 0, doors).File);
+            return file;
+        }
     }
 }

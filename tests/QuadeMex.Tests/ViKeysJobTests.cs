@@ -1,6 +1,4 @@
-using System.IO;
 using ControllerSubModule.Models;
-using WebApiServer;
 using Xunit;
 
 namespace QuadeMex.Tests
@@ -39,11 +37,8 @@ namespace QuadeMex.Tests
             Assert.Contains("AccessDenied", StartedApp.Step("tap Entrance", "AccessDenied"));
 
             // the cloud lists a door that the key file has not: once signed in, the key counts both
-            var servers = Host.Program.Servers;
-            var file = StartedApp.TryFile("branch.vke");
-            File.WriteAllBytes(file, KeyFileMaker.Make(servers.Api.Store, servers.Api.BaseUrl, "Branch", 1004, "pass1004", 1004, 0,
-                new[] { new ControlPointDto { Serial = 3001, Name = "Entrance" } }).File);
-            servers.Api.Store.FindViKey(1004).ControlPoints.Add(new ControlPointDto { Serial = 3002, Name = "Office" });
+            var file = StartedApp.MakeKeyFile("branch.vke", "Branch", 1004, new ControlPointDto { Serial = 3001, Name = "Entrance" });
+            Host.Program.Servers.Api.Store.FindViKey(1004).ControlPoints.Add(new ControlPointDto { Serial = 3002, Name = "Office" });
             StartedApp.Step("pick " + file);
             StartedApp.Step("tap +", "Branch");
             Assert.Matches(@"Branch\s+2 Doors", StartedApp.Step("tap Branch", @"Branch\s+2 Doors"));
