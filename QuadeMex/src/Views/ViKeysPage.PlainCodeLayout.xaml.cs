@@ -58,7 +58,7 @@ namespace QuadeMex.Views
 
             indicatorView = new IndicatorView { HorizontalOptions = LayoutOptions.Center };
 
-            var carousel = new CarouselView { IndicatorView = indicatorView };
+            var carousel = new CarouselView { IndicatorView = indicatorView, ItemTemplate = CreateControlPointTemplate() };
             carousel.SetBinding(CarouselView.PositionProperty, nameof(ViKeysPageViewModel.Position), BindingMode.TwoWay);
             carousel.SetBinding(ItemsView.ItemsSourceProperty, nameof(ViKeysPageViewModel.ControlPointsData));
 
