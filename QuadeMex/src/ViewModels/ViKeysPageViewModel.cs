@@ -387,7 +387,7 @@ namespace QuadeMex.ViewModels
                 }
 
                 if (SelectedKey != null)
-                    _ = Task.Run(async () => await UpdateListData(SelectedKey, true))
+                    _ = Task.Run(() => UpdateListData(SelectedKey, true))
                         .ContinueWith(t => Log.LogError(t.Exception, nameof(UpdateListData)), TaskContinuationOptions.OnlyOnFaulted);
             }
             catch (Exception e)
